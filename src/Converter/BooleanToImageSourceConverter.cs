@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Verion.Presentation.View.Layout.XamarinForms.Converters;
+using Solribex.Presentation.View.Layout.XamarinForms.Converters;
 using Xamarin.Forms;
 namespace Irrigation.Converter
 {

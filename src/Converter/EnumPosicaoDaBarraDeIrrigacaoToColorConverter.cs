@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Verion.Maquina.Capacidade.Aplicativos.Mensagens.ModuloPulverizacao.AplicativoIrrigation.Dados;
+using Solribex.Maquina.Capacidade.Aplicativos.Mensagens.ModuloPulverizacao.AplicativoIrrigation.Dados;
 using Xamarin.Forms;
 namespace Irrigation.Converter
 {

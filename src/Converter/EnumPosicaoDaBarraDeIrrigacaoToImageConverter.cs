@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
-using Verion.Presentation.View.Layout.XamarinForms.Converters;
-using Verion.Maquina.Capacidade.Aplicativos.Mensagens.ModuloPulverizacao.AplicativoIrrigation.Dados;
+using Solribex.Presentation.View.Layout.XamarinForms.Converters;
+using Solribex.Maquina.Capacidade.Aplicativos.Mensagens.ModuloPulverizacao.AplicativoIrrigation.Dados;
 using Xamarin.Forms;
 namespace Irrigation.Converter
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using Irrigation.Core.Estados;
-using Verion.Presentation.View.Layout.XamarinForms.Converters;
+using Solribex.Presentation.View.Layout.XamarinForms.Converters;
 using Xamarin.Forms;
 namespace Irrigation.Converter
 {

@@ -1,16 +1,13 @@
 using System;
 using Irrigation.Core.ViewModel;
 using Solribex;
-using Solribex.Mathematics.Infrastructure.Extension;
 using Solribex.Maquina.Capacidade.Aplicativos.Mensagens.Mensagem;
-using Solribex.Objects;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
-using Solribex.Structs;
-using Solribex.Synchronization;
 using Solribex.Validation;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Void = Solribex.Void;
 
 namespace Irrigation.View
 {

@@ -1,9 +1,9 @@
 using Irrigation.Core.ViewModel.Configuracao;
 using Irrigation.Traducao;
 using System.Threading.Tasks;
-using Verion;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

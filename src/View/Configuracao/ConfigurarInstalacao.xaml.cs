@@ -1,10 +1,10 @@
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.Configuracao;
-using Verion;
-using Verion.Extension;
-using Verion.Mathematics.Model.Instalacao;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex;
+using Solribex.Extension;
+using Solribex.Mathematics.Model.Instalacao;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -16,7 +16,7 @@ namespace Irrigation.View.Configuracao
         public ConfigurarInstalacao(ConfigurarInstalacaoViewModel configurarInstalacaoViewModel, NavigationController navigationController) 
             : base(navigationController)
         {
-            Verion.Validation.Requires.NotNull(configurarInstalacaoViewModel, nameof(configurarInstalacaoViewModel));
+            Solribex.Validation.Requires.NotNull(configurarInstalacaoViewModel, nameof(configurarInstalacaoViewModel));
             // ModeloApresentacao must be set before InitializeComponent, since the XAML bindings
             // reference it through x:Reference on this page.
             BindingContext = ModeloApresentacao = configurarInstalacaoViewModel;

@@ -1,13 +1,13 @@
 using System.Threading;
 using System.Threading.Tasks;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Irrigation.Core.ViewModel.Configuracao;
 using System.CodeDom.Compiler;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Verion;
-using Verion.Validation;
+using Solribex;
+using Solribex.Validation;
 
 namespace Irrigation.View.Configuracao
 {

@@ -1,4 +1,4 @@
-using Verion.Presentation.View.Layout.XamarinForms.Controls.DataGrid;
+using Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,9 +2,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.PopUp;
 using Rg.Plugins.Popup.Pages;
-using Verion;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
 
 namespace Irrigation.View.PopUp

@@ -1,9 +1,9 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.PopUp;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
-using Verion;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
+using Solribex;
 using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Animations;
 using Irrigation.Traducao;

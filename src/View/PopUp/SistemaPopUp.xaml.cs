@@ -1,8 +1,8 @@
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.PopUp;
-using Verion;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
 
 namespace Irrigation.View.PopUp

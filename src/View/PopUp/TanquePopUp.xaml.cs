@@ -3,12 +3,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Verion;
+using Solribex;
 using Irrigation.Core.ViewModel.PopUp;
-using Verion.Presentation.View.UseCase;
-using Verion.Presentation.View;
+using Solribex.Presentation.View.UseCase;
+using Solribex.Presentation.View;
 using Irrigation.Traducao;
-using Void = Verion.Void;
+using Void = Solribex.Void;
 
 namespace Irrigation.View.PopUp
 {

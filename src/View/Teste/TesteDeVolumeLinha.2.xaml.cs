@@ -1,10 +1,10 @@
 using Irrigation.Core.Entities;
 using Irrigation.Core.ViewModel.Teste;
-using Verion;
-using Verion.Core.Mathematics.ValueObject;
-using Verion.Presentation.View;
-using Verion.Presentation.View.Layout.XamarinForms;
-using Verion.Presentation.View.UseCase;
+using Solribex;
+using Solribex.Core.Mathematics.ValueObject;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.Layout.XamarinForms;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
 
 namespace Irrigation.View.Teste {

@@ -1,4 +1,4 @@
-using Verion.Presentation.View;
+using Solribex.Presentation.View;
 
 namespace Irrigation.View.Teste
 {

@@ -1,10 +1,10 @@
 using Irrigation.Core.ViewModel.PopUp.Aviso;
 using Rg.Plugins.Popup.Pages;
 using System.Threading.Tasks;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
-using VerionVoid = Verion.Void;
+using VerionVoid = Solribex.Void;
 
 namespace Irrigation.View.PopUp.Aviso {
 

@@ -3,8 +3,8 @@ using Rg.Plugins.Popup.Pages;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Verion.Presentation.View;
-using Verion.Presentation.View.UseCase;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
 
 namespace Irrigation.View.PopUp.Aviso

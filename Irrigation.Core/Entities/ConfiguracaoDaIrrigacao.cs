@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Solribex.Maquina.Capacidade.Aplicativos.Mensagens.ModuloPulverizacao.AplicativoIrrigation.Dados;
+
+namespace Irrigation.Core.Entities
+{
+    /// <summary>
+    /// Configurações da irrigação: produto, linhas, válvulas, tanque e guia de navegação.
+    /// </summary>
+    public class ConfiguracaoDaIrrigacao : INotifyPropertyChanged
+    {
+        private string nomeDoProduto = string.Empty;
+        private int quantidadeDeLinhasDeIrrigacao = 2;
+        private int quantidadeDeValvulasPorLinha = 10;
+        private double distanciaEntreAsValvulasEmCentimetros = 50;
+        private double tempoNoTesteDeCalibracaoEmSegundos = 30;
+        private double deslocamentoDaLinhaCentralEmMetros;
+        private EnumPosicaoDaLinhaCentral posicaoDaLinhaCentral = EnumPosicaoDaLinhaCentral.Traseira;
+        private double distanciaDoGPSAteOEngateDoTratorEmMetros = 2;
+        private EnumPosicaoDaBarraDeIrrigacao posicaoDaBarraDeIrrigacao = EnumPosicaoDaBarraDeIrrigacao.Traseira;
+        private double distanciaEntreLinhasEmMetros = 3;
+        private double distanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros = 10;
+        private double distanciaParaLigarAsLuzesVermelhasSeguintesEmCentimetros = 5;
+        private double tempoParaAAberturaDaValvulaEmMiliSegundos = 100;
+        private double tempoParaFechamentoDaValvulaEmMiliSegundos = 100;
+        private double capacidadeDoTanqueEmLitros = 2000;
+        private double nivelDeAlarmeDoTanqueEmPorcentagem = 10;
+        private double capacidadePresenteNoTanqueEmLitros;
+        private double volumePorPlantaEmLitros = 2;
+        private double raioDeIrrigacaoEmCentimetros = 20;
+        private double velocidadeDeTrabalhoEmKmH = 4;
+        private Dictionary<int, int[]> enderecosDasValvulas = new Dictionary<int, int[]>();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string NomeDoProduto { get => nomeDoProduto; set => Definir(ref nomeDoProduto, value); }
+
+        public int QuantidadeDeLinhasDeIrrigacao
+        {
+            get => quantidadeDeLinhasDeIrrigacao;
+            set
+            {
+                if (Definir(ref quantidadeDeLinhasDeIrrigacao, value))
+                {
+                    Notificar(nameof(QuantidadeDeLinhas));
+                    Notificar(nameof(LarguraTotalDeTrabalhoEmMetros));
+                }
+            }
+        }
+
+        public int QuantidadeDeValvulasPorLinha { get => quantidadeDeValvulasPorLinha; set => Definir(ref quantidadeDeValvulasPorLinha, value); }
+        public double DistanciaEntreAsValvulasEmCentimetros { get => distanciaEntreAsValvulasEmCentimetros; set => Definir(ref distanciaEntreAsValvulasEmCentimetros, value); }
+        public double TempoNoTesteDeCalibracaoEmSegundos { get => tempoNoTesteDeCalibracaoEmSegundos; set => Definir(ref tempoNoTesteDeCalibracaoEmSegundos, value); }
+        public double DeslocamentoDaLinhaCentralEmMetros { get => deslocamentoDaLinhaCentralEmMetros; set => Definir(ref deslocamentoDaLinhaCentralEmMetros, value); }
+        public EnumPosicaoDaLinhaCentral PosicaoDaLinhaCentral { get => posicaoDaLinhaCentral; set => Definir(ref posicaoDaLinhaCentral, value); }
+        public double DistanciaDoGPSAteOEngateDoTratorEmMetros { get => distanciaDoGPSAteOEngateDoTratorEmMetros; set => Definir(ref distanciaDoGPSAteOEngateDoTratorEmMetros, value); }
+        public EnumPosicaoDaBarraDeIrrigacao PosicaoDaBarraDeIrrigacao { get => posicaoDaBarraDeIrrigacao; set => Definir(ref posicaoDaBarraDeIrrigacao, value); }
+
+        public double DistanciaEntreLinhasEmMetros
+        {
+            get => distanciaEntreLinhasEmMetros;
+            set
+            {
+                if (Definir(ref distanciaEntreLinhasEmMetros, value))
+                    Notificar(nameof(LarguraTotalDeTrabalhoEmMetros));
+            }
+        }
+
+        /// <summary>Quantidade de linhas que trabalham: as linhas de irrigação.</summary>
+        public int QuantidadeDeLinhas => QuantidadeDeLinhasDeIrrigacao;
+
+        /// <summary>Cada linha cobre a distância entre linhas: a largura é a soma delas.</summary>
+        public double LarguraTotalDeTrabalhoEmMetros => QuantidadeDeLinhas * DistanciaEntreLinhasEmMetros;
+
+        public double DistanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros { get => distanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros; set => Definir(ref distanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros, value); }
+        public double DistanciaParaLigarAsLuzesVermelhasSeguintesEmCentimetros { get => distanciaParaLigarAsLuzesVermelhasSeguintesEmCentimetros; set => Definir(ref distanciaParaLigarAsLuzesVermelhasSeguintesEmCentimetros, value); }
+        public double TempoParaAAberturaDaValvulaEmMiliSegundos { get => tempoParaAAberturaDaValvulaEmMiliSegundos; set => Definir(ref tempoParaAAberturaDaValvulaEmMiliSegundos, value); }
+        public double TempoParaFechamentoDaValvulaEmMiliSegundos { get => tempoParaFechamentoDaValvulaEmMiliSegundos; set => Definir(ref tempoParaFechamentoDaValvulaEmMiliSegundos, value); }
+        public double CapacidadeDoTanqueEmLitros { get => capacidadeDoTanqueEmLitros; set => Definir(ref capacidadeDoTanqueEmLitros, value); }
+        public double NivelDeAlarmeDoTanqueEmPorcentagem { get => nivelDeAlarmeDoTanqueEmPorcentagem; set => Definir(ref nivelDeAlarmeDoTanqueEmPorcentagem, value); }
+        public double CapacidadePresenteNoTanqueEmLitros { get => capacidadePresenteNoTanqueEmLitros; set => Definir(ref capacidadePresenteNoTanqueEmLitros, value); }
+        public double VolumePorPlantaEmLitros { get => volumePorPlantaEmLitros; set => Definir(ref volumePorPlantaEmLitros, value); }
+        public double RaioDeIrrigacaoEmCentimetros { get => raioDeIrrigacaoEmCentimetros; set => Definir(ref raioDeIrrigacaoEmCentimetros, value); }
+        public double VelocidadeDeTrabalhoEmKmH { get => velocidadeDeTrabalhoEmKmH; set => Definir(ref velocidadeDeTrabalhoEmKmH, value); }
+
+        /// <summary>Endereços das saídas das válvulas, por linha.</summary>
+        public Dictionary<int, int[]> EnderecosDasValvulas { get => enderecosDasValvulas; set => Definir(ref enderecosDasValvulas, value); }
+
+        /// <summary>
+        /// Copia todos os valores para o destino; os endereços são copiados por linha, para que a
+        /// cópia possa ser editada sem mudar o original.
+        /// </summary>
+        public void CopiarPara(ConfiguracaoDaIrrigacao destino)
+        {
+            foreach (var propriedade in GetType().GetProperties().Where(p => p.CanWrite && p.Name != nameof(EnderecosDasValvulas)))
+                propriedade.SetValue(destino, propriedade.GetValue(this));
+            destino.EnderecosDasValvulas = EnderecosDasValvulas.ToDictionary(e => e.Key, e => (int[])e.Value.Clone());
+        }
+
+        protected bool Definir<T>(ref T campo, T valor, [CallerMemberName] string propriedade = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(campo, valor))
+                return false;
+            campo = valor;
+            Notificar(propriedade);
+            return true;
+        }
+
+        protected void Notificar(string propriedade)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propriedade));
+        }
+    }
+}

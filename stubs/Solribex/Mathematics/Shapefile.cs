@@ -1,0 +1,68 @@
+// Stand-in for the outside framework (Solribex Mathematics): reading a shapefile layer (.shp with
+// its .dbf) into a map of elements. The reading itself is handed on to NetTopologySuite.IO.Esri.Shapefile.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Solribex.Mathematics.Infrastructure.Shapefile.DBase;
+using Solribex.Mathematics.Model.GeoMapping;
+
+namespace Solribex.Mathematics.Model.GeoMapping
+{
+    /// <summary>One element of a map: its position (the geometry's centroid) and its attributes.</summary>
+    public class ElementoDoMapa
+    {
+        public ElementoDoMapa(PosicaoGeografica posicao, IReadOnlyDictionary<string, object> atributos)
+        {
+            Posicao = posicao;
+            Atributos = atributos;
+        }
+
+        public PosicaoGeografica Posicao { get; }
+        public IReadOnlyDictionary<string, object> Atributos { get; }
+    }
+
+    public class MapaShape
+    {
+        public MapaShape(IReadOnlyList<ElementoDoMapa> elementos)
+        {
+            Elementos = elementos;
+        }
+
+        public IReadOnlyList<ElementoDoMapa> Elementos { get; }
+    }
+}
+
+namespace Solribex.Mathematics.Infrastructure.Shapefile.DBase
+{
+    /// <summary>What was read from the .dbf: its field names and record count.</summary>
+    public class DbfReadSession
+    {
+        public DbfReadSession(IReadOnlyList<string> campos, int registros)
+        {
+            Campos = campos;
+            Registros = registros;
+        }
+
+        public IReadOnlyList<string> Campos { get; }
+        public int Registros { get; }
+    }
+}
+
+namespace Solribex.Mathematics.Infrastructure.Shapefile
+{
+    public static class ShapefileParser
+    {
+        public static MapaShape ReadShapeFile(Stream shp, Stream dbf, out DbfReadSession dbfReadSession)
+        {
+            var feicoes = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp, dbf);
+            var campos = feicoes.Length > 0 ? feicoes[0].Attributes.GetNames() : new string[0];
+            dbfReadSession = new DbfReadSession(campos, feicoes.Length);
+            return new MapaShape(feicoes.Select(f =>
+            {
+                var centro = f.Geometry.Centroid;
+                var atributos = f.Attributes.GetNames().ToDictionary(n => n, n => f.Attributes[n]);
+                return new ElementoDoMapa(new PosicaoGeografica(centro.Y, centro.X), atributos);
+            }).ToList());
+        }
+    }
+}

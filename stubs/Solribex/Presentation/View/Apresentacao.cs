@@ -1,0 +1,71 @@
+// Stand-in for the outside presentation framework (Solribex): how a screen is shown, run and
+// removed. A PopupPage goes on the popup stand-in's stack, any other page on the app's NavigationPage.
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Solribex.Presentation.View.UseCase;
+using Xamarin.Forms;
+
+namespace Solribex.Presentation.View
+{
+    public interface PresenterHandle
+    {
+        string Title { get; }
+    }
+
+    public class PresentationExecutionContext
+    {
+        public PresentationExecutionContext(NavigationController navigationController)
+        {
+            NavigationController = navigationController;
+        }
+
+        public NavigationController NavigationController { get; }
+    }
+
+    public class NavigationController
+    {
+        private readonly Func<INavigation> navegacao;
+
+        public NavigationController(Func<INavigation> navegacao)
+        {
+            this.navegacao = navegacao;
+        }
+
+        /// <summary>
+        /// Shows the presenter, runs it with the input and removes it when its run completes,
+        /// handing back its result.
+        /// </summary>
+        public async Task<TOut> RunAsync<TIn, TOut>(Presenter<TIn, TOut> presenter, TIn input, CancellationToken cancellationToken = default)
+        {
+            var pagina = presenter as Page;
+            if (pagina is PopupPage popup)
+                await PopupNavigation.Instance.PushAsync(popup);
+            else if (pagina != null)
+                await navegacao().PushAsync(pagina, false);
+            try
+            {
+                return await presenter.RunAsync(input, new PresentationExecutionContext(this), cancellationToken);
+            }
+            finally
+            {
+                if (pagina is PopupPage aberto)
+                    await PopupNavigation.Instance.RemovePageAsync(aberto);
+                else if (pagina != null)
+                    await Remover(pagina);
+            }
+        }
+
+        private async Task Remover(Page pagina)
+        {
+            var pilha = navegacao().NavigationStack;
+            if (pilha.Count > 1 && pilha[pilha.Count - 1] == pagina)
+                await navegacao().PopAsync(false);
+            else if (Enumerable.Contains(pilha, pagina))
+                navegacao().RemovePage(pagina);
+        }
+    }
+}
