@@ -1,8 +1,14 @@
 using System;
 using Irrigation.Core.ViewModel;
+using Irrigation.Core.ViewModel.Configuracao;
 using Irrigation.Core.ViewModel.PopUp;
+using Irrigation.Core.ViewModel.PopUp.Aviso;
+using Irrigation.Core.ViewModel.Teste;
 using Irrigation.View;
+using Irrigation.View.Configuracao;
 using Irrigation.View.PopUp;
+using Irrigation.View.PopUp.Aviso;
+using Irrigation.View.Teste;
 using Solribex.Maquina.Capacidade.Aplicativos.Mensagens;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
@@ -26,13 +32,43 @@ namespace Irrigation
             var navigationController = new NavigationController(() => navegacao.Navigation);
             var irrigationViewModel = new IrrigationViewModel(ReceptorGps.Atual, ModuloDeIrrigacao.Atual);
 
-            var linhaIrrigacaoAvancadaPopUp = new LinhaIrrigacaoAvancadaPopUp(new LinhaIrrigacaoAvancadaPopUpViewModel(navigationController, null, null, null));
+            // Avisos
+            Presenter<Void, Void> AvisoInercia() => new AvisoInerciaDaValvulaPopUp(new AvisoInerciaDaValvulaPopUpViewModel(navigationController));
+            Presenter<Void, Void> AvisoVelocidade() => new AvisoDeVelocidadeTrabalhoPopUp(new AvisoDeVelocidadePopUpViewModel(navigationController));
+            Presenter<Void, bool> AvisoTesteCalibracao() => new AvisoTesteCalibracaoPopUp(new AvisoTesteCalibracaoPopUpViewModel(navigationController));
+            Presenter<Void, bool> AvisoTesteVolume() => new AvisoTesteVolumePopUp(new AvisoTesteVolumePopUpViewModel(navigationController));
+            Presenter<Tuple<int, int>, bool> AvisoTesteVolumeEtapaSelecao() => new AvisoTesteVolumeEtapaSelecaoPopUp(new AvisoTesteVolumeEtapaSelecaoPopUpViewModel(navigationController));
+
+            // Configurações da instalação
+            Presenter<Void, Void> ConfigurarGuia() => new ConfigurarGuiaDeNavegacao(new ConfigurarGuiaDeNavegacaoViewModel(navigationController, irrigationViewModel), navigationController);
+            Presenter<Void, Void> ConfigurarInerciaDasValvulas() => new ConfigurarInerciaDasValvulasDeIrrigacao(new ConfigurarInerciaDasValvulasDeIrrigacaoViewModel(navigationController, irrigationViewModel, AvisoInercia), navigationController);
+            Presenter<Void, Void> ConfigurarComandos() => new ConfigurarComandosDeIrrigacao(new ConfigurarComandosDeIrrigacaoViewModel(navigationController, irrigationViewModel, ConfigurarInerciaDasValvulas), navigationController);
+            Presenter<Void, Void> ConfigurarDistanciaGps() => new ConfigurarDistanciaEntreGpsEIrrigacao(new ConfigurarDistanciaEntreGpsEIrrigacaoViewModel(navigationController, irrigationViewModel), navigationController);
+            Presenter<Void, Void> ConfigurarDistanciaLinhas() => new ConfigurarDistanciaEntreLinhas(new ConfigurarDistanciaEntreLinhasViewModel(navigationController, irrigationViewModel), navigationController);
+            Presenter<Void, Void> ConfigurarDeslocamento() => new ConfigurarDeslocamentoDaLinhaCentralDeIrrigacao(new ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel(navigationController, irrigationViewModel), navigationController);
+            Presenter<Void, Void> ConfigurarLinhas() => new ConfigurarLinhasDeIrrigacao(new ConfigurarLinhasDeIrrigacaoViewModel(navigationController, ConfigurarDistanciaGps, ConfigurarDistanciaLinhas, ConfigurarDeslocamento), navigationController);
+            Presenter<Void, Void> ConfigurarTanque() => new ConfigurarTanqueDeIrrigacao(new ConfigurarTanqueDeIrrigacaoViewModel(navigationController, irrigationViewModel), navigationController);
+            Presenter<Void, Void> Tanque() => new TanqueDeIrrigacao(new TanqueDeIrrigacaoViewModel(navigationController, irrigationViewModel), navigationController);
+            Presenter<Void, Void> ConfigurarInstalacao() => new ConfigurarInstalacao(new ConfigurarInstalacaoViewModel(navigationController, ConfigurarGuia, ConfigurarComandos, ConfigurarLinhas, ConfigurarTanque), navigationController);
+            Presenter<Void, Void> ConfigurarVelocidade() => new ConfigurarVelocidadeDeTrabalho(new ConfigurarVelocidadeDeTrabalhoViewModel(navigationController, irrigationViewModel, AvisoVelocidade), navigationController);
+
+            // Telas de uma linha
+            Presenter<Void, Void> ConfigurarInerciaDaLinha(int linha) => new ConfigurarInerciaDaValvulaDeIrrigacaoLinha(new ConfigurarInerciaDaValvulaDeIrrigacaoLinhaViewModel(navigationController, irrigationViewModel, linha), navigationController);
+            Presenter<Void, Void> ConfigurarTempoDeCalibracaoDaLinha(int linha) => new ConfiguracaoDeTempoDeCalibracaoLinha(new ConfiguracaoDeTempoDeCalibracaoLinhaViewModel(navigationController, irrigationViewModel, linha), navigationController);
+            Presenter<Void, Void> ConfigurarEnderecosDaLinha(int linha) => new ConfiguracaoAvancadaDeEnderecoLinha(new ConfiguracaoAvancadaDeEnderecoLinhaViewModel(navigationController, irrigationViewModel, linha), navigationController);
+            Presenter<int, Void> TesteDeCalibracao() => new TesteDeCalibracaoLinha(new TesteDeCalibracaoLinhaViewModel(navigationController, irrigationViewModel, AvisoTesteCalibracao), navigationController);
+            Presenter<Tuple<int, int>, Void> TesteDeVolumeEtapa2() => new TesteDeVolumeLinhaEtapa2(new TesteDeVolumeLinhaEtapa2ViewModel(navigationController, irrigationViewModel, AvisoTesteVolume, AvisoTesteVolumeEtapaSelecao), navigationController);
+            Presenter<Void, Void> TesteDeVolume(int linha) => new TesteDeVolumeLinha(new TesteDeVolumeLinhaViewModel(navigationController, irrigationViewModel, linha, TesteDeVolumeEtapa2), navigationController);
+
+            // Pop-ups do Root
+            var linhaIrrigacaoAvancadaPopUp = new LinhaIrrigacaoAvancadaPopUp(new LinhaIrrigacaoAvancadaPopUpViewModel(navigationController,
+                ConfigurarInerciaDaLinha, ConfigurarTempoDeCalibracaoDaLinha, ConfigurarEnderecosDaLinha));
             var linhaIrrigacaoPopUpViewModel = new LinhaIrrigacaoPopUpViewModel(navigationController,
-                linhaIrrigacaoAvancadaPopUp.ModeloApresentacao, () => linhaIrrigacaoAvancadaPopUp, null, null, null);
+                linhaIrrigacaoAvancadaPopUp.ModeloApresentacao, () => linhaIrrigacaoAvancadaPopUp, TesteDeCalibracao, TesteDeVolume, null);
             var linhaIrrigacaoPopUp = new LinhaIrrigacaoPopUp(linhaIrrigacaoPopUpViewModel);
-            var sistemaPopUp = new SistemaPopUp(new SistemaPopUpViewModel(navigationController, null, null));
+            var sistemaPopUp = new SistemaPopUp(new SistemaPopUpViewModel(navigationController, ConfigurarInstalacao, ConfigurarVelocidade));
             var gpsPopUp = new GpsPopUp(new GpsPopUpViewModel(navigationController));
-            var tanquePopUp = new TanquePopUp(new TanquePopUpViewModel(navigationController, null, null));
+            var tanquePopUp = new TanquePopUp(new TanquePopUpViewModel(navigationController, Tanque, ConfigurarTanque));
 
             var rootViewModel = new RootViewModel(navigationController, irrigationViewModel, linhaIrrigacaoPopUpViewModel,
                 () => sistemaPopUp, () => gpsPopUp, () => linhaIrrigacaoPopUp, () => tanquePopUp, null);

@@ -1,5 +1,7 @@
 using Irrigation.Core.Estados;
+using Irrigation.Converter;
 using Irrigation.Core.ViewModel;
+using Irrigation.TemplateSelector;
 using Irrigation.Traducao;
 using System;
 using System.Collections.Generic;
@@ -16,6 +18,57 @@ namespace Irrigation.View
 {
     public partial class Root : ContentPage, PresenterBase<RootViewModel, Solribex.Void, Solribex.Void>
     {
+        /// <summary>
+        /// Junta as duas telas do Root: a configuração (montada em código) e a navegação (o mapa do
+        /// XAML), escolhidas pelo RootTemplateSelector conforme a TelaAtual, com uma aba para cada.
+        /// </summary>
+        private void MontarTelas()
+        {
+            var navegacao = (Xamarin.Forms.View)Content;
+            var seletor = new RootTemplateSelector
+            {
+                Configuracao = new DataTemplate(CriarLayoutPrincipal),
+                Navegacao = new DataTemplate(() => navegacao)
+            };
+            var telas = NaCelula(new Solribex.Presentation.View.Layout.XamarinForms.Controls.ContentPresenter { ItemTemplate = seletor }, 1, 0);
+            telas.SetBinding(Solribex.Presentation.View.Layout.XamarinForms.Controls.ContentPresenter.ValueProperty, Vincular("ModeloApresentacao.TelaAtual"));
+            var abas = new Grid { ColumnDefinitions = Colunas("0.5*, 0.5*") };
+            abas.Children.Add(NaCelula(Aba(EnumTelaRoot.Configuracao, ListaTextos.RootConfiguracaoTitulo, "ModeloApresentacao.BtnTelaConfiguracao"), 0, 0));
+            abas.Children.Add(NaCelula(Aba(EnumTelaRoot.Navegacao, ListaTextos.RootNavegacaoTitulo, "ModeloApresentacao.BtnTelaNavegacao"), 0, 1));
+            Content = new Grid { RowDefinitions = Linhas("0.08*, 0.92*"), Children = { abas, telas } };
+        }
+
+        /// <summary>
+        /// Aba de uma tela do Root: cor e imagem de selecionada quando a tela está à vista.
+        /// </summary>
+        private Frame Aba(EnumTelaRoot tela, string titulo, string caminhoComando)
+        {
+            string Cor(string chave) => Application.Current.Resources.TryGetValue(chave, out var cor) ? ((Color)cor).ToHex() : null;
+            var cores = new EstadoTelaRootColorConverter
+            {
+                CorConfiguracaoTrue = Cor("CorDeFundoRootBotaoPressionado"),
+                CorNavegacaoTrue = Cor("CorDeFundoRootBotaoPressionado"),
+                CorConfiguracaoFalse = Cor("CorDeFundoBotaoRoot"),
+                CorNavegacaoFalse = Cor("CorDeFundoBotaoRoot")
+            };
+            var imagens = new EstadoTelaRootImageConverter
+            {
+                ImagemConfiguracaoTrue = "Irrigation.Imagens.icone_configurar.png",
+                ImagemConfiguracaoFalse = "Irrigation.Imagens.icone_configurar.png",
+                ImagemNavegacaoTrue = "Irrigation.Imagens.icone_guia.png",
+                ImagemNavegacaoFalse = "Irrigation.Imagens.icone_guia.png"
+            };
+            var aba = Moldura("FrameBotaoTelaRoot");
+            aba.SetBinding(VisualElement.BackgroundColorProperty, new Binding("ModeloApresentacao.TelaAtual", BindingMode.Default, cores, tela, null, this));
+            var imagem = Imagem(null);
+            imagem.SetBinding(Image.SourceProperty, new Binding("ModeloApresentacao.TelaAtual", BindingMode.Default, imagens, tela, null, this));
+            var toque = new TapGestureRecognizer();
+            toque.SetBinding(TapGestureRecognizer.CommandProperty, Vincular(caminhoComando));
+            aba.GestureRecognizers.Add(toque);
+            aba.Content = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { imagem, RotuloPadrao(titulo) } };
+            return aba;
+        }
+
         /// <summary>
         /// Monta o conteúdo principal da tela: quadros de configuração, linhas de irrigação e barra lateral.
         /// </summary>
@@ -155,6 +208,11 @@ namespace Irrigation.View
             barraProgresso.SetValue(BarraProgresso.ValorAtualProperty, 75d);
             gridDoses.Children.Add(barraProgresso);
             quadroIrrigacao.Content = gridDoses;
+            // O quadro de irrigação, onde está a barra do tanque, abre o pop-up do tanque.
+            var tapTanque = new TapGestureRecognizer();
+            tapTanque.SetBinding(TapGestureRecognizer.CommandProperty, Vincular("ModeloApresentacao.BtnPopUpTanque"));
+            tapTanque.Tapped += TapTanquePopUp;
+            quadroIrrigacao.GestureRecognizers.Add(tapTanque);
             gridIrrigacao.Children.Add(quadroIrrigacao);
 
             // Linha 1

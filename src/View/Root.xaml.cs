@@ -38,6 +38,7 @@ namespace Irrigation.View
             BindingContext = ModeloApresentacao = rootViewModel;
 
             InitializeComponent();
+            MontarTelas();
         }
         public RootViewModel ModeloApresentacao { get; }
         /// <summary>

@@ -86,7 +86,7 @@ namespace Host
 
         private static void AoPedirFoco(object sender, VisualElement.FocusRequestArgs e)
         {
-            var chave = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var chave = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             ((IVisualElementController)sender).SetValueFromRenderer(chave, e.Focus);
             e.Result = true;
         }

@@ -1,7 +1,6 @@
 using Irrigation.Converter;
 using Irrigation.Core.ViewModel.Configuracao;
 using Irrigation.Traducao;
-using Irrigation.View.Configuracoes;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -11,15 +10,15 @@ using Solribex.Presentation.View.Layout.XamarinForms.Controls;
 using Solribex.Presentation.View.Layout.XamarinForms.Controls.Figma.Cabecalhos;
 using Solribex.Presentation.View.Layout.XamarinForms.Pages.ListaSelecao;
 using Solribex.Presentation.View.UseCase;
-using SolribexComponentsXamarinForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Irrigation.View.Configuracao
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfiguracaoAvancadaDeEnderecoLinha : ContentPageComEntryEdit, PresenterBase<ConfiguracaoAvancadaDeEnderecoLinhaViewModel, Solribex.Void, Solribex.Void>, PresenterHandle
     {
+        private ContentPageComEntryEdit configuracaoAvancadaDeEnderecoLinha;
+
         public ConfiguracaoAvancadaDeEnderecoLinha()
         {
             InitializeComponent();

@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.Configuracao;
-using Rg.Plugins.Popup.Extensions;
 using Solribex;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;

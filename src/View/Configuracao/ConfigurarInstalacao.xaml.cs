@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.Configuracao;
 using Solribex;
-using Solribex.Extension;
-using Solribex.Mathematics.Model.Instalacao;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms;

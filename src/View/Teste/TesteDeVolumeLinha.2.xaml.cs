@@ -1,7 +1,6 @@
 using Irrigation.Core.Entities;
 using Irrigation.Core.ViewModel.Teste;
 using Solribex;
-using Solribex.Core.Mathematics.ValueObject;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.Layout.XamarinForms;
 using Solribex.Presentation.View.UseCase;
@@ -10,7 +9,6 @@ using Xamarin.Forms.Xaml;
 namespace Irrigation.View.Teste {
 
     /// <summary>Teste - UI de teste para Linha, validar código de cálculo</summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TesteDeVolumeLinha : ContentPageComEntryEdit, PresenterBase<TesteDeVolumeLinhaViewModel, Void, Void> {
         /// <summary>
         /// Explicit implementation so the presenter framework reads the page's own title, without a

@@ -1,8 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Irrigation.Core.ViewModel.Teste;
-using Solribex.Mathematics.Infrastructure.Converters;
-using Solribex.Mathematics.Model.Converters;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;

@@ -1,6 +1,4 @@
 using Irrigation.Core.ViewModel.Teste;
-using Irrigation.View.DataTemplate;
-using Irrigation.View.ValueConvert;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

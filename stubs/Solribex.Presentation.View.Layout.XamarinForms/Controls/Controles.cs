@@ -16,15 +16,32 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls
     {
     }
 
-    /// <summary>An entry that holds a number: Text shows Number in the current culture.</summary>
+    /// <summary>
+    /// An entry that holds a number: Text shows Number in the current culture, and a Text that is a
+    /// number in the current culture sets Number; any other text leaves Number as it was.
+    /// </summary>
     public class ProportionalNumericEntry : Entry
     {
         public static readonly BindableProperty NumberProperty = BindableProperty.Create(nameof(Number), typeof(double), typeof(ProportionalNumericEntry), 0d, BindingMode.TwoWay,
-            propertyChanged: (b, o, n) => ((ProportionalNumericEntry)b).Text = ((double)n).ToString(CultureInfo.CurrentCulture));
+            propertyChanged: (b, o, n) => ((ProportionalNumericEntry)b).MostrarNumero());
 
         public ProportionalNumericEntry()
         {
-            Text = Number.ToString(CultureInfo.CurrentCulture);
+            MostrarNumero();
+            TextChanged += (s, e) =>
+            {
+                if (Ler(e.NewTextValue, out var numero))
+                    Number = numero;
+            };
+        }
+
+        private static bool Ler(string texto, out double numero) =>
+            double.TryParse(texto, NumberStyles.Float, CultureInfo.CurrentCulture, out numero);
+
+        private void MostrarNumero()
+        {
+            if (!Ler(Text, out var atual) || atual != Number)
+                Text = Number.ToString(CultureInfo.CurrentCulture);
         }
 
         public double Number

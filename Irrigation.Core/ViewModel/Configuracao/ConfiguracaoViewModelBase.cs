@@ -1,0 +1,64 @@
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Solribex.Presentation.View;
+using Void = Solribex.Void;
+
+namespace Irrigation.Core.ViewModel.Configuracao
+{
+    /// <summary>
+    /// Tela de configuração: ao abrir, a cópia (IrrigationClone) recebe as configurações aplicadas;
+    /// Confirmar aplica a cópia (ExibirCarregamento enquanto aplica) e sai; Voltar descarta e sai.
+    /// </summary>
+    public abstract class ConfiguracaoViewModelBase : ModeloDeTelaBase<Void, Void>
+    {
+        private bool exibirCarregamento;
+
+        protected ConfiguracaoViewModelBase(NavigationController navigationController, IrrigationViewModel irrigationViewModel) : base(navigationController)
+        {
+            IrrigationViewModel = irrigationViewModel;
+            BtnConfirmar = CriarComando(_ => Confirmar());
+            BtnVoltar = CriarComando(_ => VoltarComBackButtonPressAsync());
+        }
+
+        public IrrigationViewModel IrrigationViewModel { get; }
+
+        public bool ExibirCarregamento { get => exibirCarregamento; private set => Definir(ref exibirCarregamento, value); }
+
+        public ICommand BtnConfirmar { get; }
+        public ICommand BtnVoltar { get; }
+
+        protected override void AoIniciar(Void input)
+        {
+            IrrigationViewModel.IniciarEdicao();
+        }
+
+        /// <summary>Passa para a cópia o que a tela edita fora dela, antes de a aplicar.</summary>
+        protected virtual void AntesDeAplicar()
+        {
+        }
+
+        private async Task Confirmar()
+        {
+            ExibirCarregamento = true;
+            await Task.Yield();
+            AntesDeAplicar();
+            IrrigationViewModel.AplicarEdicao();
+            ExibirCarregamento = false;
+            Concluir(Void.Value);
+        }
+    }
+
+    /// <summary>
+    /// Configuração de uma linha de irrigação: o cabeçalho mostra a linha.
+    /// </summary>
+    public abstract class ConfiguracaoDaLinhaViewModelBase : ConfiguracaoViewModelBase
+    {
+        protected ConfiguracaoDaLinhaViewModelBase(NavigationController navigationController, IrrigationViewModel irrigationViewModel, int linha)
+            : base(navigationController, irrigationViewModel)
+        {
+            Linha = linha;
+        }
+
+        public int Linha { get; }
+    }
+}
