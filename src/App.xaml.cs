@@ -1,10 +1,17 @@
 using System;
 using Irrigation.Core.ViewModel;
 using Irrigation.Core.ViewModel.Configuracao;
+using Irrigation.Core.ViewModel.Avaliacao;
+using Irrigation.Core.ViewModel.Gerenciar;
 using Irrigation.Core.ViewModel.PopUp;
 using Irrigation.Core.ViewModel.PopUp.Aviso;
 using Irrigation.Core.ViewModel.Teste;
+using System.Threading.Tasks;
+using Irrigation.Traducao;
 using Irrigation.View;
+using Irrigation.View.Avaliacao;
+using Irrigation.View.EditarDado;
+using Irrigation.View.Gerenciar;
 using Irrigation.View.Configuracao;
 using Irrigation.View.PopUp;
 using Irrigation.View.PopUp.Aviso;
@@ -12,6 +19,7 @@ using Irrigation.View.Teste;
 using Solribex.Maquina.Capacidade.Aplicativos.Mensagens;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Void = Solribex.Void;
@@ -29,7 +37,7 @@ namespace Irrigation
             InitializeComponent();
 
             NavigationPage navegacao = null;
-            var navigationController = new NavigationController(() => navegacao.Navigation);
+            var navigationController = NavigationController = new NavigationController(() => navegacao.Navigation);
             var irrigationViewModel = new IrrigationViewModel(ReceptorGps.Atual, ModuloDeIrrigacao.Atual);
 
             // Avisos
@@ -60,21 +68,37 @@ namespace Irrigation
             Presenter<Tuple<int, int>, Void> TesteDeVolumeEtapa2() => new TesteDeVolumeLinhaEtapa2(new TesteDeVolumeLinhaEtapa2ViewModel(navigationController, irrigationViewModel, AvisoTesteVolume, AvisoTesteVolumeEtapaSelecao), navigationController);
             Presenter<Void, Void> TesteDeVolume(int linha) => new TesteDeVolumeLinha(new TesteDeVolumeLinhaViewModel(navigationController, irrigationViewModel, linha, TesteDeVolumeEtapa2), navigationController);
 
+            // Dose, avaliação e retas AB
+            Presenter<Void, Void> DoseTeorica() => new DoseTeorica(new DoseTeoricaViewModel(navigationController, irrigationViewModel, ConfigurarDistanciaLinhas, FileSystem.AppDataDirectory), navigationController);
+            Presenter<Void, Void> AvaliarCalibracao(int linha) => new AvaliarCalibracaoLinha(new AvaliarCalibracaoLinhaViewModel(navigationController, irrigationViewModel, linha, TesteDeCalibracao, ConfigurarVelocidade, DoseTeorica), navigationController);
+            Presenter<Void, Void> ConfigurarReta(RetaAB reta) => new GerenciarConfigurarReta(new GerenciarConfigurarRetaViewModel(navigationController, reta, FileSystem.AppDataDirectory), navigationController);
+            async Task<string> EscolherArquivoDeRetas() => (await FilePicker.PickAsync(new PickOptions { PickerTitle = ListaTextos.GerenciarRetaABImportarArquivo }))?.FullPath;
+            var gerenciarRetaAB = new GerenciarRetaAB(new GerenciarRetaABViewModel(navigationController,
+                () => EntryEditarTexto.Factory(navigationController, ListaTextos.GerenciarRetaABRenomear), ConfigurarReta, EscolherArquivoDeRetas, FileSystem.AppDataDirectory));
+            GerenciarRetasAB = () => gerenciarRetaAB;
+
             // Pop-ups do Root
             var linhaIrrigacaoAvancadaPopUp = new LinhaIrrigacaoAvancadaPopUp(new LinhaIrrigacaoAvancadaPopUpViewModel(navigationController,
                 ConfigurarInerciaDaLinha, ConfigurarTempoDeCalibracaoDaLinha, ConfigurarEnderecosDaLinha));
             var linhaIrrigacaoPopUpViewModel = new LinhaIrrigacaoPopUpViewModel(navigationController,
-                linhaIrrigacaoAvancadaPopUp.ModeloApresentacao, () => linhaIrrigacaoAvancadaPopUp, TesteDeCalibracao, TesteDeVolume, null);
+                linhaIrrigacaoAvancadaPopUp.ModeloApresentacao, () => linhaIrrigacaoAvancadaPopUp, TesteDeCalibracao, TesteDeVolume, AvaliarCalibracao);
             var linhaIrrigacaoPopUp = new LinhaIrrigacaoPopUp(linhaIrrigacaoPopUpViewModel);
             var sistemaPopUp = new SistemaPopUp(new SistemaPopUpViewModel(navigationController, ConfigurarInstalacao, ConfigurarVelocidade));
             var gpsPopUp = new GpsPopUp(new GpsPopUpViewModel(navigationController));
             var tanquePopUp = new TanquePopUp(new TanquePopUpViewModel(navigationController, Tanque, ConfigurarTanque));
 
             var rootViewModel = new RootViewModel(navigationController, irrigationViewModel, linhaIrrigacaoPopUpViewModel,
-                () => sistemaPopUp, () => gpsPopUp, () => linhaIrrigacaoPopUp, () => tanquePopUp, null);
+                () => sistemaPopUp, () => gpsPopUp, () => linhaIrrigacaoPopUp, () => tanquePopUp, DoseTeorica);
             var root = new Root(rootViewModel, sistemaPopUp, gpsPopUp, linhaIrrigacaoPopUp, linhaIrrigacaoAvancadaPopUp, tanquePopUp);
 
             MainPage = navegacao = new NavigationPage(root);
         }
+
+        public NavigationController NavigationController { get; }
+
+        /// <summary>
+        /// A gerência das retas AB, composta como as outras telas; nenhuma tela desta versão a abre.
+        /// </summary>
+        public Func<Presenter<Void, Void>> GerenciarRetasAB { get; }
     }
 }

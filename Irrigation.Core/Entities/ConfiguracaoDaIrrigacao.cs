@@ -15,7 +15,7 @@ namespace Irrigation.Core.Entities
         private int quantidadeDeLinhasDeIrrigacao = 2;
         private int quantidadeDeValvulasPorLinha = 10;
         private double distanciaEntreAsValvulasEmCentimetros = 50;
-        private double tempoNoTesteDeCalibracaoEmSegundos = 30;
+        private double tempoNoTesteDeCalibracaoEmSegundos = 4;
         private double deslocamentoDaLinhaCentralEmMetros;
         private EnumPosicaoDaLinhaCentral posicaoDaLinhaCentral = EnumPosicaoDaLinhaCentral.Traseira;
         private double distanciaDoGPSAteOEngateDoTratorEmMetros = 2;
@@ -29,8 +29,7 @@ namespace Irrigation.Core.Entities
         private double nivelDeAlarmeDoTanqueEmPorcentagem = 10;
         private double capacidadePresenteNoTanqueEmLitros;
         private double volumePorPlantaEmLitros = 2;
-        private double raioDeIrrigacaoEmCentimetros = 20;
-        private double velocidadeDeTrabalhoEmKmH = 4;
+        private double raioDeIrrigacaoEmCentimetros = 50;
         private Dictionary<int, int[]> enderecosDasValvulas = new Dictionary<int, int[]>();
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -83,7 +82,6 @@ namespace Irrigation.Core.Entities
         public double CapacidadePresenteNoTanqueEmLitros { get => capacidadePresenteNoTanqueEmLitros; set => Definir(ref capacidadePresenteNoTanqueEmLitros, value); }
         public double VolumePorPlantaEmLitros { get => volumePorPlantaEmLitros; set => Definir(ref volumePorPlantaEmLitros, value); }
         public double RaioDeIrrigacaoEmCentimetros { get => raioDeIrrigacaoEmCentimetros; set => Definir(ref raioDeIrrigacaoEmCentimetros, value); }
-        public double VelocidadeDeTrabalhoEmKmH { get => velocidadeDeTrabalhoEmKmH; set => Definir(ref velocidadeDeTrabalhoEmKmH, value); }
 
         /// <summary>Endereços das saídas das válvulas, por linha.</summary>
         public Dictionary<int, int[]> EnderecosDasValvulas { get => enderecosDasValvulas; set => Definir(ref enderecosDasValvulas, value); }

@@ -9,6 +9,7 @@ using Solribex.Maquina.Capacidade.Aplicativos.Mensagens;
 using Solribex.Maquina.Capacidade.Aplicativos.Mensagens.Mensagem;
 using Solribex.Presentation.View.Layout.XamarinForms.Pages.ListaSelecao;
 using Irrigation;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace Host
@@ -34,6 +35,7 @@ namespace Host
         public string Executar(string linha)
         {
             saida.Clear();
+            Plataforma.Atual.Assumir();
             var partes = (linha ?? "sair").Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
             var comando = partes.Length > 0 ? partes[0] : "tela";
             var resto = partes.Length > 1 ? partes[1] : "";
@@ -64,6 +66,9 @@ namespace Host
                     case "espere":
                         Plataforma.Atual.Avancar(TimeSpan.FromSeconds(double.Parse(resto, CultureInfo.InvariantCulture)));
                         break;
+                    case "arquivo":
+                        FilePicker.Responder(resto);
+                        break;
                     case "gps":
                         Gps(resto);
                         break;
@@ -80,6 +85,8 @@ namespace Host
                 saida.Add("! " + e.Message);
             }
             Plataforma.Atual.Bombear();
+            if (FilePicker.TituloPendente != null)
+                saida.Add($"» seletor de arquivo: {FilePicker.TituloPendente} (responda com: arquivo CAMINHO)");
             saida.Add(Tela.ToString());
             return string.Join("\n", saida);
         }

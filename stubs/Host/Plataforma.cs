@@ -35,12 +35,13 @@ namespace Host
             var plataforma = new Plataforma();
             Atual = plataforma;
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("pt-BR");
-            SynchronizationContext.SetSynchronizationContext(new Contexto(plataforma));
+            plataforma.Assumir();
             Device.PlatformServices = plataforma;
             Device.Info = new Informacoes();
             DependencyService.Register<ISystemResourcesProvider, RecursosDoSistema>();
             ReceptorGps.Atual = new ReceptorGps();
             ModuloDeIrrigacao.Atual = new ModuloDeIrrigacao();
+            Xamarin.Essentials.FilePicker.Reiniciar();
             foreach (var popup in PopupNavigation.Instance.PopupStack.ToList())
                 PopupNavigation.Instance.RemovePageAsync(popup);
             var app = new App();
@@ -48,6 +49,14 @@ namespace Host
             plataforma.Bombear();
             return app;
         }
+
+        /// <summary>Makes the calling thread the UI thread: awaits there resume through the UI queue.</summary>
+        public void Assumir()
+        {
+            SynchronizationContext.SetSynchronizationContext(contexto ??= new Contexto(this));
+        }
+
+        private Contexto contexto;
 
         /// <summary>Runs what was queued for the UI thread, until nothing is left.</summary>
         public void Bombear()

@@ -18,18 +18,48 @@ namespace Irrigation.Tests
 
         protected Interpretador Host { get; }
 
-        protected string Executar(params string[] comandos) => comandos.Select(Host.Executar).Last();
+        /// <summary>The class of the top popup or page.</summary>
+        protected string Topo => Host.Tela.Pagina.GetType().Name;
 
-        /// <summary>The number of the first line of the screen that contains texto.</summary>
-        protected int Linha(string texto)
+        protected string Tela => Host.Tela.ToString();
+
+        protected string Executar(params string[] comandos)
+        {
+            var saida = "";
+            foreach (var comando in comandos)
+                saida = Host.Executar(comando);
+            return saida;
+        }
+
+        /// <summary>The number of the first line that contains texto (after the line that contains depoisDe).</summary>
+        protected int Linha(string texto, string depoisDe = null)
         {
             var elementos = Host.Tela.Elementos;
-            var indice = elementos.FindIndex(e => e.Texto.Contains(texto));
-            Assert.True(indice >= 0, $"'{texto}' não está na tela:\n{Host.Tela}");
+            var inicio = depoisDe == null ? 0 : elementos.FindIndex(e => e.Texto.Contains(depoisDe)) + 1;
+            var indice = inicio > 0 || depoisDe == null ? elementos.FindIndex(inicio, e => e.Texto.Contains(texto)) : -1;
+            Assert.True(indice >= 0, $"'{texto}' não está na tela:\n{Tela}");
             return indice + 1;
         }
 
-        protected string Tocar(string texto) => Executar($"toque {Linha(texto)}");
+        protected string Texto(string texto, string depoisDe = null) => Host.Tela.Elementos[Linha(texto, depoisDe) - 1].Texto;
+
+        protected string Tocar(string texto, string depoisDe = null) => Executar($"toque {Linha(texto, depoisDe)}");
+
+        /// <summary>Edits an entry through EntryEditarDados: tap, type, then confirm (or cancel).</summary>
+        protected string Editar(string entrada, string valor, bool confirmar = true)
+        {
+            Tocar("[entrada] " + entrada);
+            Assert.Equal("EntryEditarDados", Topo);
+            Executar($"digite {Linha("[entrada]")} {valor}");
+            return Tocar(confirmar ? "[botão] Confirmar" : "[botão] Cancelar");
+        }
+
+        protected void AbrirInstalacao()
+        {
+            Tocar("[botão] Sistema");
+            Tocar("[toque] Configuração");
+            Assert.Equal("ConfigurarInstalacao", Topo);
+        }
     }
 
     public class Inicio : TesteDoApp

@@ -1,6 +1,5 @@
 using System;
 using Solribex.Presentation.View;
-using Solribex.Presentation.View.Layout.XamarinForms.EntryEdit;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -14,10 +14,10 @@ namespace Irrigation.View.Gerenciar
     {
         public GerenciarRetaAB(GerenciarRetaABViewModel gerenciarRetaABViewModel)
         {
-            InitializeComponent();
             // BindingContext and ModeloApresentacao point to one instance, so bindings by
             // x:Reference and by context reach the same view model.
             BindingContext = ModeloApresentacao = gerenciarRetaABViewModel;
+            InitializeComponent();
         }
 
         public GerenciarRetaABViewModel ModeloApresentacao { get; }

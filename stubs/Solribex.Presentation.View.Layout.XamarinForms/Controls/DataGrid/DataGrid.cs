@@ -1,6 +1,7 @@
 // Stand-in for the outside controls framework (Solribex Layout): a data grid. It shows one row per
 // item of ItemsSource with the values of the columns' PropertyName, colours the cells through
-// CellBackgroundColorConverter (value: the row's item, parameter: the column's PropertyName) and
+// CellBackgroundColorConverter (value: the row's item, parameter: the column's PropertyName, or
+// null for the whole row) and
 // runs ActiveRowCommand with the tapped row's item.
 using System.Collections;
 using System.Collections.Generic;
@@ -82,7 +83,12 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid
             linhas.Children.Add(new Label { Text = string.Join(" | ", Columns.Select(c => c.Header)) });
             foreach (var item in (ItemsSource ?? Enumerable.Empty<object>()).Cast<object>().ToList())
             {
+                var corDaLinha = CellBackgroundColorConverter?.Convert(item, typeof(Color), null, CultureInfo.CurrentCulture);
                 var celulas = new StackLayout { Orientation = StackOrientation.Horizontal };
+                if (corDaLinha is Color corLinha)
+                    celulas.BackgroundColor = corLinha;
+                else if (Equals(item, linhaAtiva))
+                    celulas.BackgroundColor = ActiveRowColor;
                 foreach (var coluna in Columns)
                 {
                     var cor = CellBackgroundColorConverter?.Convert(item, typeof(Color), coluna.PropertyName, CultureInfo.CurrentCulture);
