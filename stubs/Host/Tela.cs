@@ -71,7 +71,12 @@ namespace Host
                     return string.IsNullOrWhiteSpace(texto) ? null : texto;
             }
             if (Tocavel(elemento))
-                return $"[toque] {string.Join(" ", Rotulos(elemento).Select(TextoDe).Where(t => !string.IsNullOrWhiteSpace(t)))}{Estado((VisualElement)elemento)}";
+            {
+                var textos = Rotulos(elemento).Select(TextoDe).Where(t => !string.IsNullOrWhiteSpace(t)).ToList();
+                if (textos.Count == 0)
+                    textos = Descendentes(elemento).OfType<Image>().Select(i => i.Source is FileImageSource arquivo ? $"<{arquivo.File.Replace("Irrigation.Imagens.", "")}>" : null).Where(t => t != null).ToList();
+                return $"[toque] {string.Join(" ", textos)}{Estado((VisualElement)elemento)}";
+            }
             return null;
         }
 
@@ -87,6 +92,16 @@ namespace Host
                     yield return rotulo;
                 foreach (var r in Rotulos(filho))
                     yield return r;
+            }
+        }
+
+        private static IEnumerable<Element> Descendentes(Element elemento)
+        {
+            foreach (var filho in ((IElementController)elemento).LogicalChildren)
+            {
+                yield return filho;
+                foreach (var neto in Descendentes(filho))
+                    yield return neto;
             }
         }
 
