@@ -13,8 +13,13 @@ namespace Irrigation.Tests
     {
         protected TesteDoApp()
         {
+            Pasta = System.IO.Directory.CreateTempSubdirectory("irrigation").FullName;
+            System.Environment.SetEnvironmentVariable("IRRIGATION_DADOS", Pasta);
             Host = new Interpretador();
         }
+
+        /// <summary>The app's data folder for this test.</summary>
+        protected string Pasta { get; }
 
         protected Interpretador Host { get; }
 

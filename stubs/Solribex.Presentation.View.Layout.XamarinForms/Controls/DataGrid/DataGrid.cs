@@ -2,7 +2,7 @@
 // item of ItemsSource with the values of the columns' PropertyName, colours the cells through
 // CellBackgroundColorConverter (value: the row's item, parameter: the column's PropertyName, or
 // null for the whole row) and
-// runs ActiveRowCommand with the tapped row's item.
+// runs ActiveRowCommand with the tapped row's item. Rows follow changes of the list and of its items.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -45,6 +45,7 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid
 
         private readonly StackLayout linhas = new StackLayout();
         private object linhaAtiva;
+        private readonly List<System.ComponentModel.INotifyPropertyChanged> itensObservados = new List<System.ComponentModel.INotifyPropertyChanged>();
 
         public DataGrid()
         {
@@ -77,12 +78,22 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid
 
         private void AoMudarFonte(object sender, NotifyCollectionChangedEventArgs e) => Montar();
 
+        private void AoMudarItem(object sender, System.ComponentModel.PropertyChangedEventArgs e) => Montar();
+
         private void Montar()
         {
+            foreach (var item in itensObservados)
+                item.PropertyChanged -= AoMudarItem;
+            itensObservados.Clear();
             linhas.Children.Clear();
             linhas.Children.Add(new Label { Text = string.Join(" | ", Columns.Select(c => c.Header)) });
             foreach (var item in (ItemsSource ?? Enumerable.Empty<object>()).Cast<object>().ToList())
             {
+                if (item is System.ComponentModel.INotifyPropertyChanged observavel)
+                {
+                    observavel.PropertyChanged += AoMudarItem;
+                    itensObservados.Add(observavel);
+                }
                 var corDaLinha = CellBackgroundColorConverter?.Convert(item, typeof(Color), null, CultureInfo.CurrentCulture);
                 var celulas = new StackLayout { Orientation = StackOrientation.Horizontal };
                 if (corDaLinha is Color corLinha)
