@@ -46,6 +46,12 @@ namespace Host
                 PopupNavigation.Instance.RemovePageAsync(popup);
             var app = new App();
             Application.Current = app;
+            if (app.MainPage is NavigationPage navegacao)
+            {
+                navegacao.Pushed += (s, e) => Mostrar(e.Page);
+                navegacao.Popped += (s, e) => Mostrar(navegacao.CurrentPage);
+                Mostrar(navegacao.CurrentPage);
+            }
             plataforma.Bombear();
             return app;
         }
@@ -83,6 +89,26 @@ namespace Host
                 Bombear();
             }
             Agora = fim;
+        }
+
+        /// <summary>
+        /// A page that comes to the top of the app's navigation appears, as a renderer would show
+        /// it, with focus requests of its elements answered.
+        /// </summary>
+        private static void Mostrar(Page pagina)
+        {
+            foreach (var elemento in Descendentes(pagina))
+                if (elemento is VisualElement visual)
+                    ResponderFoco(visual);
+            pagina.SendAppearing();
+        }
+
+        private static IEnumerable<Element> Descendentes(Element elemento)
+        {
+            yield return elemento;
+            foreach (var filho in ((IElementController)elemento).LogicalChildren.ToList())
+                foreach (var descendente in Descendentes(filho))
+                    yield return descendente;
         }
 
         /// <summary>Answers focus requests the way a renderer would, so Focused and Unfocused are raised.</summary>

@@ -37,6 +37,8 @@ namespace Irrigation.Tests
             Tocar("[toque] B");
             Tocar("[botão] Renomear");
             Assert.Equal("EntryEditarTexto", Topo);
+            Assert.Contains("Renomear Reta AB", Tela);
+            Assert.EndsWith(": B", Texto("[entrada]").Split(" (")[0]);
             Executar($"digite {Linha("[entrada]")} Borda");
             Tocar("[toque] Confimar");
             Assert.Contains("[toque] Borda", Tela);
