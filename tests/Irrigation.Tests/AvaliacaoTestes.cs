@@ -40,6 +40,14 @@ namespace Irrigation.Tests
             }
             Tocar("[botão] Voltar");
             Assert.Equal("Root", Topo);
+            // voltar pela plataforma (a tela não trata o botão): o botão do pop-up abre de novo
+            Tocar("[botão] Linha 2");
+            Tocar("[toque] Avaliar Calibração");
+            Executar("voltar");
+            Tocar("[botão] Linha 2");
+            Assert.DoesNotContain("BgNodoPressionado", Texto("[toque] Avaliar Calibração"));
+            Tocar("[toque] Avaliar Calibração");
+            Assert.Equal("AvaliarCalibracaoLinha", Topo);
         }
 
         [Fact]

@@ -37,7 +37,8 @@ namespace Solribex.Presentation.View
 
         /// <summary>
         /// Shows the presenter, runs it with the input and removes it when its run completes,
-        /// handing back its result.
+        /// handing back its result. A presenter that the platform removes first (a back press the
+        /// page does not handle) ends its run with no result (default).
         /// </summary>
         public async Task<TOut> RunAsync<TIn, TOut>(Presenter<TIn, TOut> presenter, TIn input, CancellationToken cancellationToken = default)
         {
@@ -46,12 +47,23 @@ namespace Solribex.Presentation.View
                 await PopupNavigation.Instance.PushAsync(popup);
             else if (pagina != null)
                 await navegacao().PushAsync(pagina, false);
+            var removida = new TaskCompletionSource<TOut>();
+            System.ComponentModel.PropertyChangedEventHandler aoMudar = (s, e) =>
+            {
+                if (e.PropertyName == nameof(Page.Parent) && pagina.Parent == null)
+                    removida.TrySetResult(default);
+            };
+            if (pagina != null)
+                pagina.PropertyChanged += aoMudar;
             try
             {
-                return await presenter.RunAsync(input, new PresentationExecutionContext(this), cancellationToken);
+                var execucao = presenter.RunAsync(input, new PresentationExecutionContext(this), cancellationToken);
+                return await await Task.WhenAny(execucao, removida.Task);
             }
             finally
             {
+                if (pagina != null)
+                    pagina.PropertyChanged -= aoMudar;
                 if (pagina is PopupPage aberto)
                     await PopupNavigation.Instance.RemovePageAsync(aberto);
                 else if (pagina != null)
