@@ -22,8 +22,6 @@ namespace Xamarin.Essentials
 
         public string FullPath { get; }
 
-        public string FileName => Path.GetFileName(FullPath);
-
         public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(File.OpenRead(FullPath));
     }
 

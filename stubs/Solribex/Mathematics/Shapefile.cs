@@ -34,16 +34,14 @@ namespace Solribex.Mathematics.Model.GeoMapping
 
 namespace Solribex.Mathematics.Infrastructure.Shapefile.DBase
 {
-    /// <summary>What was read from the .dbf: its field names and record count.</summary>
+    /// <summary>What was read from the .dbf: its record count.</summary>
     public class DbfReadSession
     {
-        public DbfReadSession(IReadOnlyList<string> campos, int registros)
+        public DbfReadSession(int registros)
         {
-            Campos = campos;
             Registros = registros;
         }
 
-        public IReadOnlyList<string> Campos { get; }
         public int Registros { get; }
     }
 }
@@ -55,8 +53,7 @@ namespace Solribex.Mathematics.Infrastructure.Shapefile
         public static MapaShape ReadShapeFile(Stream shp, Stream dbf, out DbfReadSession dbfReadSession)
         {
             var feicoes = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp, dbf);
-            var campos = feicoes.Length > 0 ? feicoes[0].Attributes.GetNames() : new string[0];
-            dbfReadSession = new DbfReadSession(campos, feicoes.Length);
+            dbfReadSession = new DbfReadSession(feicoes.Length);
             return new MapaShape(feicoes.Select(f =>
             {
                 var centro = f.Geometry.Centroid;

@@ -16,14 +16,9 @@ namespace Solribex.Presentation.View
         string Title { get; }
     }
 
+    /// <summary>What a run is given besides its input; nothing in this app reads it.</summary>
     public class PresentationExecutionContext
     {
-        public PresentationExecutionContext(NavigationController navigationController)
-        {
-            NavigationController = navigationController;
-        }
-
-        public NavigationController NavigationController { get; }
     }
 
     public class NavigationController
@@ -57,7 +52,7 @@ namespace Solribex.Presentation.View
                 pagina.PropertyChanged += aoMudar;
             try
             {
-                var execucao = presenter.RunAsync(input, new PresentationExecutionContext(this), cancellationToken);
+                var execucao = presenter.RunAsync(input, new PresentationExecutionContext(), cancellationToken);
                 return await await Task.WhenAny(execucao, removida.Task);
             }
             finally

@@ -36,18 +36,11 @@ namespace Solribex.Presentation.View.UseCase
 
         public NavigationController NavigationController { get; }
 
-        /// <summary>The input of the current run.</summary>
-        public TIn Entrada { get; private set; }
-
-        /// <summary>True from the start of a run until it completes.</summary>
-        public bool EmExecucao => execucao != null && !execucao.Task.IsCompleted;
-
         /// <summary>Starts a run; the task completes when the screen finishes, with its output.</summary>
         public Task<TOut> RunAsync(TIn input, PresentationExecutionContext context, CancellationToken cancellationToken = default)
         {
             var atual = new TaskCompletionSource<TOut>();
             execucao = atual;
-            Entrada = input;
             cancellationToken.Register(() => atual.TrySetCanceled());
             AoIniciar(input);
             return atual.Task;
