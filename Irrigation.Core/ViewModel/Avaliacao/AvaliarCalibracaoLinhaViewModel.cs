@@ -52,11 +52,9 @@ namespace Irrigation.Core.ViewModel.Avaliacao
             this.irrigationViewModel = irrigationViewModel;
             Linha = linha;
             BtnVoltar = new Command(() => VoltarComBackButtonPressAsync());
-            BtnTesteDeCalibracao = CriarComando(_ => NavigationController.RunAsync(testeDeCalibracao(), Linha), nameof(EstadoBtnTesteCalibracao));
-            BtnVelocidadeDeTrabalho = CriarComando(_ => NavigationController.RunAsync(velocidadeDeTrabalho(), Void.Value), nameof(EstadoBtnVelocidadeTrabalho));
-            BtnDoseTeorica = CriarComando(_ => NavigationController.RunAsync(doseTeorica(), Void.Value), nameof(EstadoBtnDoseTeorica));
-            irrigationViewModel.Irrigation.PropertyChanged += (s, e) => Calcular();
-            Calcular();
+            BtnTesteDeCalibracao = CriarComando(async _ => { await NavigationController.RunAsync(testeDeCalibracao(), Linha); Calcular(); }, nameof(EstadoBtnTesteCalibracao));
+            BtnVelocidadeDeTrabalho = CriarComando(async _ => { await NavigationController.RunAsync(velocidadeDeTrabalho(), Void.Value); Calcular(); }, nameof(EstadoBtnVelocidadeTrabalho));
+            BtnDoseTeorica = CriarComando(async _ => { await NavigationController.RunAsync(doseTeorica(), Void.Value); Calcular(); }, nameof(EstadoBtnDoseTeorica));
         }
 
         public int Linha { get; }
@@ -95,6 +93,12 @@ namespace Irrigation.Core.ViewModel.Avaliacao
             if (esperado != null)
                 esperado.ValorEsperado = true;
             return valores;
+        }
+
+        /// <summary>A tabela é calculada ao abrir a tela e ao voltar de cada tela que ela abre.</summary>
+        protected override void AoIniciar(Void input)
+        {
+            Calcular();
         }
 
         private void Calcular()
