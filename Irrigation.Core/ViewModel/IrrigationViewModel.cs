@@ -31,6 +31,7 @@ namespace Irrigation.Core.ViewModel
         private int satelites;
         private double anguloDeRolagem;
         private LeituraGps leituraAnterior;
+        private readonly Stack<ConfiguracaoDaIrrigacao> edicoes = new Stack<ConfiguracaoDaIrrigacao>();
 
         public IrrigationViewModel(ReceptorGps receptorGps, ModuloDeIrrigacao moduloDeIrrigacao)
         {
@@ -94,15 +95,30 @@ namespace Irrigation.Core.ViewModel
         public ICommand InicializarIrrigation { get; }
         public ICommand IniciarPararSimulacao { get; }
 
-        /// <summary>Abre a edição: a cópia recebe as configurações aplicadas.</summary>
+        /// <summary>
+        /// Abre a edição de uma tela: a cópia recebe as configurações aplicadas. Uma tela aberta por
+        /// outra tela de configuração continua a edição desta, e guarda a cópia como estava para a
+        /// poder descartar.
+        /// </summary>
         public void IniciarEdicao()
         {
-            Irrigation.CopiarPara(IrrigationClone);
+            if (edicoes.Count == 0)
+                Irrigation.CopiarPara(IrrigationClone);
+            var comoEstava = new ConfiguracaoDaIrrigacao();
+            IrrigationClone.CopiarPara(comoEstava);
+            edicoes.Push(comoEstava);
+        }
+
+        /// <summary>Descarta o que a tela mudou na cópia.</summary>
+        public void DescartarEdicao()
+        {
+            edicoes.Pop().CopiarPara(IrrigationClone);
         }
 
         /// <summary>Aplica a cópia editada e a envia ao implemento.</summary>
         public void AplicarEdicao()
         {
+            edicoes.Pop();
             IrrigationClone.CopiarPara(Irrigation);
             moduloDeIrrigacao.Enviar(string.Format(CultureInfo.InvariantCulture,
                 "configuração: {0} linhas, {1} válvulas por linha, abertura {2} ms, fechamento {3} ms",

@@ -72,6 +72,23 @@ namespace Irrigation.Tests
         }
 
         [Fact]
+        public void TelaAbertaPorOutraContinuaAEdicaoDela()
+        {
+            Abrir("ConfigurarComandosDeIrrigacao");
+            Editar("Distância entre cada Válvula", "45");
+            Tocar("[toque] Configurar", "Inércia");
+            Editar("Tempo para Abertura da Válvula", "130");
+            Tocar("[botão] Cancelar");
+            Assert.Contains(": 45 (", Texto("[entrada] Distância entre cada Válvula"));
+            Tocar("[toque] Configurar", "Inércia");
+            Assert.Contains(": 100 (", Texto("[entrada] Tempo para Abertura da Válvula"));
+            Tocar("[botão] Cancelar");
+            Tocar("[botão] Cancelar");
+            Tocar("[toque] Configurar", "Comandos de Irrigação");
+            Assert.Contains(": 50 (", Texto("[entrada] Distância entre cada Válvula"));
+        }
+
+        [Fact]
         public void InstalacaoAbreAsQuatroTelasEVoltaAoRoot()
         {
             AbrirInstalacao();

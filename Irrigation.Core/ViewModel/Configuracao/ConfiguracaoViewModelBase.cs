@@ -6,12 +6,14 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Configuracao
 {
     /// <summary>
-    /// Tela de configuração: ao abrir, a cópia (IrrigationClone) recebe as configurações aplicadas;
-    /// Confirmar aplica a cópia (ExibirCarregamento enquanto aplica) e sai; Voltar descarta e sai.
+    /// Tela de configuração: ao abrir, a cópia (IrrigationClone) recebe as configurações aplicadas
+    /// (aberta por outra tela de configuração, continua a edição dela); Confirmar aplica a cópia
+    /// (ExibirCarregamento enquanto aplica) e sai; Voltar descarta o que a tela mudou e sai.
     /// </summary>
     public abstract class ConfiguracaoViewModelBase : ModeloDeTelaBase<Void, Void>
     {
         private bool exibirCarregamento;
+        private bool editando;
 
         protected ConfiguracaoViewModelBase(NavigationController navigationController, IrrigationViewModel irrigationViewModel) : base(navigationController)
         {
@@ -30,6 +32,15 @@ namespace Irrigation.Core.ViewModel.Configuracao
         protected override void AoIniciar(Void input)
         {
             IrrigationViewModel.IniciarEdicao();
+            editando = true;
+        }
+
+        public override Task VoltarComBackButtonPressAsync(Void input = default, bool backButtonPressed = false)
+        {
+            if (editando)
+                IrrigationViewModel.DescartarEdicao();
+            editando = false;
+            return base.VoltarComBackButtonPressAsync(input, backButtonPressed);
         }
 
         /// <summary>Passa para a cópia o que a tela edita fora dela, antes de a aplicar.</summary>
@@ -39,10 +50,13 @@ namespace Irrigation.Core.ViewModel.Configuracao
 
         private async Task Confirmar()
         {
+            if (!editando)
+                return;
             ExibirCarregamento = true;
             await Task.Yield();
             AntesDeAplicar();
             IrrigationViewModel.AplicarEdicao();
+            editando = false;
             ExibirCarregamento = false;
             Concluir(Void.Value);
         }
