@@ -30,6 +30,7 @@ namespace Irrigation.Core.Entities
         private double capacidadePresenteNoTanqueEmLitros;
         private double volumePorPlantaEmLitros = 2;
         private double raioDeIrrigacaoEmCentimetros = 50;
+        private double velocidadeTeoricaDoTrabalhoEmKmPorHora;
         private Dictionary<int, int[]> enderecosDasValvulas = new Dictionary<int, int[]>();
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -82,6 +83,7 @@ namespace Irrigation.Core.Entities
         public double CapacidadePresenteNoTanqueEmLitros { get => capacidadePresenteNoTanqueEmLitros; set => Definir(ref capacidadePresenteNoTanqueEmLitros, value); }
         public double VolumePorPlantaEmLitros { get => volumePorPlantaEmLitros; set => Definir(ref volumePorPlantaEmLitros, value); }
         public double RaioDeIrrigacaoEmCentimetros { get => raioDeIrrigacaoEmCentimetros; set => Definir(ref raioDeIrrigacaoEmCentimetros, value); }
+        public double VelocidadeTeoricaDoTrabalhoEmKmPorHora { get => velocidadeTeoricaDoTrabalhoEmKmPorHora; set => Definir(ref velocidadeTeoricaDoTrabalhoEmKmPorHora, value); }
 
         /// <summary>Endereços das saídas das válvulas, por linha.</summary>
         public Dictionary<int, int[]> EnderecosDasValvulas { get => enderecosDasValvulas; set => Definir(ref enderecosDasValvulas, value); }

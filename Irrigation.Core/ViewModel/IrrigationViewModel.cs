@@ -115,10 +115,16 @@ namespace Irrigation.Core.ViewModel
             edicoes.Pop().CopiarPara(IrrigationClone);
         }
 
-        /// <summary>Aplica a cópia editada e a envia ao implemento.</summary>
+        /// <summary>
+        /// Closes the edit of a screen. A screen opened by another settings screen leaves its values
+        /// in the copy, for the outer screen to apply or discard; the outermost screen applies the
+        /// copy and sends it to the implement.
+        /// </summary>
         public void AplicarEdicao()
         {
             edicoes.Pop();
+            if (edicoes.Count > 0)
+                return;
             IrrigationClone.CopiarPara(Irrigation);
             moduloDeIrrigacao.Enviar(string.Format(CultureInfo.InvariantCulture,
                 "configuração: {0} linhas, {1} válvulas por linha, abertura {2} ms, fechamento {3} ms",

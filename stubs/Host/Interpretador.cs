@@ -102,20 +102,23 @@ namespace Host
 
         private void Tocar(Element elemento)
         {
+            if (!Tela.Habilitado(elemento))
+            {
+                saida.Add("! o elemento está desabilitado");
+                return;
+            }
             switch (elemento)
             {
                 case Button botao:
-                    if (botao.IsEnabled)
-                        ((IButtonController)botao).SendClicked();
+                    ((IButtonController)botao).SendClicked();
                     break;
                 case Entry entrada:
                     Plataforma.ResponderFoco(entrada);
                     entrada.Focus();
                     break;
                 case View vista when Tela.Tocavel(vista):
-                    if (vista.IsEnabled)
-                        foreach (var toque in vista.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                            toque.SendTapped(vista);
+                    foreach (var toque in vista.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                        toque.SendTapped(vista);
                     break;
                 default:
                     saida.Add("! o elemento não se toca");

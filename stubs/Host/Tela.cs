@@ -38,6 +38,10 @@ namespace Host
             return string.Join("\n", linhas);
         }
 
+        /// <summary>False when the element or one that holds it is disabled: a disabled element disables what it holds.</summary>
+        public static bool Habilitado(Element elemento) =>
+            elemento == null || (!(elemento is VisualElement visual) || visual.IsEnabled) && Habilitado(elemento.Parent);
+
         public static bool Tocavel(Element elemento) =>
             elemento is View vista && vista.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
 
@@ -108,7 +112,7 @@ namespace Host
         private static string Estado(VisualElement elemento)
         {
             var partes = new List<string>();
-            if (!elemento.IsEnabled)
+            if (!Habilitado(elemento))
                 partes.Add("desabilitado");
             if (elemento.BackgroundColor != Color.Default)
                 partes.Add("cor " + NomeDaCor(elemento.BackgroundColor));

@@ -45,13 +45,13 @@ namespace Irrigation.Tests
         [Theory]
         [InlineData("ConfigurarGuiaDeNavegacao", "Distância para Ligar a Luz Vermelha Inicial", "12")]
         [InlineData("ConfigurarComandosDeIrrigacao", "Distância entre cada Válvula", "45")]
-        [InlineData("ConfigurarInerciaDasValvulasDeIrrigacao", "Tempo para Fechamento da Válvula", "150")]
         [InlineData("ConfigurarDistanciaEntreGpsEIrrigacao", "Distância", "2,5")]
         [InlineData("ConfigurarDistanciaEntreLinhas", "Distância entre Linhas", "1,5")]
         [InlineData("ConfigurarDeslocamentoDaLinhaCentralDeIrrigacao", "Deslocamento da Linha Central", "0,4")]
         [InlineData("ConfigurarTanqueDeIrrigacao", "Nível de Alarme do Tanque", "15")]
         [InlineData("TanqueDeIrrigacao", "Líquido no Tanque", "800")]
         [InlineData("DoseTeorica", "Raio da Área Irrigada", "30")]
+        [InlineData("ConfigurarVelocidadeDeTrabalho", "Velocidade Teórica do Trabalho", "8,5")]
         public void ValorConfirmadoFicaEVoltarDescarta(string tela, string entrada, string valor)
         {
             Abrir(tela);
@@ -82,21 +82,28 @@ namespace Irrigation.Tests
             Assert.Contains(": 45 (", Texto("[entrada] Distância entre cada Válvula"));
             Tocar("[toque] Configurar", "Inércia");
             Assert.Contains(": 100 (", Texto("[entrada] Tempo para Abertura da Válvula"));
-            Tocar("[botão] Cancelar");
+            Editar("Tempo para Abertura da Válvula", "150");
+            Assert.DoesNotContain("» implemento", Tocar("[botão] Confirmar"));
             Tocar("[botão] Cancelar");
             Tocar("[toque] Configurar", "Comandos de Irrigação");
             Assert.Contains(": 50 (", Texto("[entrada] Distância entre cada Válvula"));
+            Tocar("[toque] Configurar", "Inércia");
+            Assert.Contains(": 100 (", Texto("[entrada] Tempo para Abertura da Válvula"));
+            Editar("Tempo para Abertura da Válvula", "150");
+            Tocar("[botão] Confirmar");
+            Assert.Contains("abertura 150 ms", Tocar("[botão] Confirmar"));
         }
 
         [Fact]
         public void InstalacaoAbreAsQuatroTelasEVoltaAoRoot()
         {
             AbrirInstalacao();
-            foreach (var (rotulo, tela) in new[] { ("Tela Guia de Navegação", "ConfigurarGuiaDeNavegacao"), ("Comandos de Irrigação", "ConfigurarComandosDeIrrigacao"),
-                                                   ("Linhas de Irrigação", "ConfigurarLinhasDeIrrigacao"), ("Tanque de Irrigação", "ConfigurarTanqueDeIrrigacao") })
+            foreach (var (rotulo, tela, titulo) in new[] { ("Tela Guia de Navegação", "ConfigurarGuiaDeNavegacao", "Guia de Navegação"), ("Comandos de Irrigação", "ConfigurarComandosDeIrrigacao", "Comandos de Irrigação"),
+                                                           ("Linhas de Irrigação", "ConfigurarLinhasDeIrrigacao", "Configurar Linhas de Irrigação"), ("Tanque de Irrigação", "ConfigurarTanqueDeIrrigacao", "Tanque de Irrigação") })
             {
                 Tocar("[toque] Configurar", rotulo);
                 Assert.Equal(tela, Topo);
+                Assert.Equal(titulo, Host.Tela.Elementos[1].Texto);
                 Executar("voltar");
                 Assert.Equal("ConfigurarInstalacao", Topo);
             }

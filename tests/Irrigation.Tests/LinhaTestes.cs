@@ -79,6 +79,8 @@ namespace Irrigation.Tests
             Tocar("[toque] Calibrar");
             Tocar("[toque] Sim");
             Executar("espere 1");
+            Assert.Contains("! o elemento está desabilitado", Tocar("[botão] Cancelar"));
+            Assert.Contains("[botão] Confirmar (desabilitado", Tela);
             Tocar("[toque] Parar");
             Executar("espere 5");
             Assert.Contains("25%", Tela);
