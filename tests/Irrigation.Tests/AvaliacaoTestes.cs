@@ -1,3 +1,4 @@
+using System.Linq;
 using Irrigation.Core.Entities;
 using Irrigation.Core.ViewModel.Avaliacao;
 using Xunit;
@@ -13,18 +14,28 @@ namespace Irrigation.Tests
         }
 
         [Fact]
-        public void TabelaDestacaAVelocidadeQueAtendeADoseEMudaComAsConfiguracoes()
+        public void TabelaMostraOsRaiosReaisEDestacaAVelocidadeEsperada()
         {
             Abrir();
             Assert.EndsWith("Avaliar a Calibração 2", Tela.Split('\n')[2]);
-            // 2 L em 4 s: 0,5 L/s; a 1 km/h, 1 m de diâmetro leva 3,6 s, menos 0,2 s de inércia
-            Assert.Equal("[toque] 1 3,4 1,7 170 (cor CorDeFundoValorEsperadoDataGridAvaliarCalibracao)", Texto("[toque] 1 "));
+            // T 4 s, inertia 0,2 s, plant radius 0,5 m: at 1 km/h two valves (2,2 s) run 0,31 m, one valve (4,2 s) 0,58 m
+            Assert.Equal("[toque] 1 0,31 0,58 61 (cor CorDeFundoValorEsperadoDataGridAvaliarCalibracao)", Texto("[toque] 1 "));
             Assert.DoesNotContain("ValorEsperado", Texto("[toque] 2 "));
             Tocar("[toque] Dose Teórica");
-            Editar("Volume por Planta", "4");
+            Editar("Raio da Área Irrigada", "100");
             Tocar("[botão] Confirmar");
             Assert.Equal("AvaliarCalibracaoLinha", Topo);
-            Assert.StartsWith("[toque] 1 6,8 3,4 170", Texto("[toque] 1 "));
+            Assert.Equal("[toque] 3 0,92 1,75 92 (cor CorDeFundoValorEsperadoDataGridAvaliarCalibracao)", Texto("[toque] 3 "));
+            Executar("voltar");
+            Tocar("[botão] Linha 2");
+            Tocar("[toque] Configuração Avançada");
+            Tocar("[toque] Tempo de Calibração");
+            Editar("Tempo no Teste de Calibração da Linha", "6");
+            Tocar("[botão] Confirmar");
+            Tocar("[botão] Linha 2");
+            Tocar("[toque] Avaliar Calibração");
+            // T 6 s: at 2 km/h two valves (3,2 s) run 0,89 m, one valve (6,2 s) 1,72 m
+            Assert.Equal("[toque] 2 0,89 1,72 89 (cor CorDeFundoValorEsperadoDataGridAvaliarCalibracao)", Texto("[toque] 2 "));
         }
 
         [Fact]
@@ -51,15 +62,15 @@ namespace Irrigation.Tests
         }
 
         [Fact]
-        public void SemVazaoOuDoseNenhumaLinhaAtende()
+        public void EsperadaEAMaisRapidaAte100PorCento()
         {
-            var irrigacao = new ConfiguracaoDaIrrigacao { TempoNoTesteDeCalibracaoEmSegundos = 0 };
+            // 2 km/h × (7 s / 2 + 0,1 s) / 3,6 / 2 = 1 m, the plant's radius: exactly 100 %
+            var irrigacao = new ConfiguracaoDaIrrigacao { TempoNoTesteDeCalibracaoEmSegundos = 7, TempoParaAAberturaDaValvulaEmMiliSegundos = 50, TempoParaFechamentoDaValvulaEmMiliSegundos = 50, RaioDeIrrigacaoEmCentimetros = 100 };
+            var valores = AvaliarCalibracaoLinhaViewModel.CalcularValores(irrigacao);
+            Assert.Equal(100, valores[1].Calibracao);
+            Assert.Equal(new[] { 2.0 }, valores.Where(v => v.ValorEsperado).Select(v => v.Velocidade));
+            irrigacao.RaioDeIrrigacaoEmCentimetros = 0;
             Assert.All(AvaliarCalibracaoLinhaViewModel.CalcularValores(irrigacao), v => Assert.False(v.ValorEsperado));
-            irrigacao = new ConfiguracaoDaIrrigacao { VolumePorPlantaEmLitros = 0 };
-            Assert.All(AvaliarCalibracaoLinhaViewModel.CalcularValores(irrigacao), v => Assert.Equal(0, v.Calibracao));
-            // velocidade em que a inércia ocupa todo o tempo sobre a planta: nada é aplicado
-            irrigacao = new ConfiguracaoDaIrrigacao { RaioDeIrrigacaoEmCentimetros = 1 };
-            Assert.Equal(0, AvaliarCalibracaoLinhaViewModel.CalcularValores(irrigacao)[9].UmaValvula);
         }
     }
 }

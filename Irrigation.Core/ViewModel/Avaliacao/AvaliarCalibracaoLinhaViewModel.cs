@@ -12,9 +12,9 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Avaliacao
 {
     /// <summary>
-    /// Uma linha da tabela de calibração: a velocidade (km/h), os litros que uma planta recebe com
-    /// duas válvulas e com uma válvula, e a calibração (% da dose por planta atendida com duas
-    /// válvulas). ValorEsperado marca a linha que atende à dose.
+    /// One row of the calibration table: the speed (km/h), the real irrigated radius (m) with two
+    /// valves and with one valve, and the calibration (% of the plant's irrigation radius reached
+    /// with two valves). ValorEsperado marks the row to work at.
     /// </summary>
     public class ValorDeCalibracao
     {
@@ -26,15 +26,16 @@ namespace Irrigation.Core.ViewModel.Avaliacao
     }
 
     /// <summary>
-    /// Avaliação da calibração de uma linha. A regra da tabela, das configurações da irrigação:
-    /// - vazão de uma válvula (L/s) = volume por planta / tempo no teste de calibração, pois a
-    ///   calibração ajusta a válvula para aplicar a dose de uma planta no tempo do teste;
-    /// - tempo aberta sobre a planta (s) = diâmetro irrigado (2 × raio) / velocidade, menos a
-    ///   inércia da válvula (tempos de abertura e de fechamento); nunca menos que zero;
-    /// - uma válvula: vazão × tempo aberta; duas válvulas vizinhas passam pela mesma planta, uma
-    ///   depois da outra (a distância entre as válvulas separa as duas passagens): o dobro;
-    /// - calibração = litros com duas válvulas / volume por planta × 100;
-    /// - valor esperado: a maior velocidade cuja calibração chega a 100%.
+    /// Evaluation of a line's calibration. The table's rule, from the irrigation settings:
+    /// - T = the calibration time: how long a valve stays open to give one plant its dose;
+    ///   inertia = (opening time + closing time of the valve) / 1000 s;
+    /// - one valve gives the whole dose, open T + inertia; two neighbouring valves share it, each
+    ///   open T / 2 + inertia;
+    /// - the real radius (m) is half the distance run while the valve is open, at the row's speed v:
+    ///   one valve v / 3,6 × (T + inertia) / 2, two valves v / 3,6 × (T / 2 + inertia) / 2;
+    /// - calibration = radius with two valves / the plant's irrigation radius × 100: at or under
+    ///   100 the water stays within the plant's radius;
+    /// - expected value: the fastest row whose calibration is at or under 100.
     /// </summary>
     public class AvaliarCalibracaoLinhaViewModel : ModeloDeTelaBase<Void, Void>
     {
@@ -70,26 +71,26 @@ namespace Irrigation.Core.ViewModel.Avaliacao
         public EstadosDoBotao EstadoBtnVelocidadeTrabalho => BtnVelocidadeDeTrabalho.Estado;
         public EstadosDoBotao EstadoBtnDoseTeorica => BtnDoseTeorica.Estado;
 
-        /// <summary>Calcula a tabela pela regra da classe.</summary>
+        /// <summary>
+        /// Works out the table by the class's rule.
+        /// </summary>
         public static IReadOnlyList<ValorDeCalibracao> CalcularValores(ConfiguracaoDaIrrigacao irrigacao)
         {
-            var dose = irrigacao.VolumePorPlantaEmLitros;
-            var vazao = irrigacao.TempoNoTesteDeCalibracaoEmSegundos > 0 ? dose / irrigacao.TempoNoTesteDeCalibracaoEmSegundos : 0;
+            var tempo = irrigacao.TempoNoTesteDeCalibracaoEmSegundos;
             var inercia = (irrigacao.TempoParaAAberturaDaValvulaEmMiliSegundos + irrigacao.TempoParaFechamentoDaValvulaEmMiliSegundos) / 1000;
-            var diametro = 2 * irrigacao.RaioDeIrrigacaoEmCentimetros / 100;
+            var raioDaPlanta = irrigacao.RaioDeIrrigacaoEmCentimetros / 100;
             var valores = Velocidades.Select(velocidade =>
             {
-                var tempoAberta = Math.Max(0, diametro / (velocidade / 3.6) - inercia);
-                var umaValvula = vazao * tempoAberta;
+                var duasValvulas = velocidade / 3.6 * (tempo / 2 + inercia) / 2;
                 return new ValorDeCalibracao
                 {
                     Velocidade = velocidade,
-                    UmaValvula = Math.Round(umaValvula, 2),
-                    DuasValvulas = Math.Round(2 * umaValvula, 2),
-                    Calibracao = dose > 0 ? Math.Round(2 * umaValvula / dose * 100, 0) : 0
+                    UmaValvula = Math.Round(velocidade / 3.6 * (tempo + inercia) / 2, 2),
+                    DuasValvulas = Math.Round(duasValvulas, 2),
+                    Calibracao = Math.Round(duasValvulas / raioDaPlanta * 100, 0)
                 };
             }).ToList();
-            var esperado = valores.LastOrDefault(v => v.Calibracao >= 100);
+            var esperado = valores.LastOrDefault(v => v.Calibracao <= 100);
             if (esperado != null)
                 esperado.ValorEsperado = true;
             return valores;
