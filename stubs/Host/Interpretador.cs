@@ -67,7 +67,8 @@ namespace Host
                         Plataforma.Atual.Avancar(TimeSpan.FromSeconds(double.Parse(resto, CultureInfo.InvariantCulture)));
                         break;
                     case "arquivo":
-                        FilePicker.Responder(resto);
+                        if (!FilePicker.Responder(resto))
+                            saida.Add("! nenhum seletor de arquivo aberto");
                         break;
                     case "gps":
                         Gps(resto);

@@ -35,7 +35,7 @@ namespace Rg.Plugins.Popup.Animations
     {
     }
 
-    public enum MoveAnimationOptions { Center, Left, Right, Top, Bottom }
+    public enum MoveAnimationOptions { Center }
 
     public class ScaleAnimation : IPopupAnimation
     {

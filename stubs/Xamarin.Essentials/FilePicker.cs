@@ -1,8 +1,7 @@
 // Stand-in for Xamarin.Essentials' FilePicker and FileSystem (the served package only throws on
 // this platform). A picker waits for the platform's answer (the host's `arquivo CAMINHO`; an empty
-// answer cancels); an answer given before a picker opens is kept for the next one.
+// answer cancels).
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 
@@ -27,7 +26,6 @@ namespace Xamarin.Essentials
 
     public static class FilePicker
     {
-        private static readonly Queue<string> respostas = new Queue<string>();
         private static TaskCompletionSource<FileResult> pendente;
 
         /// <summary>The title of the picker that is open and waits for an answer; null when none is.</summary>
@@ -35,31 +33,26 @@ namespace Xamarin.Essentials
 
         public static Task<FileResult> PickAsync(PickOptions options = null)
         {
-            if (respostas.Count > 0)
-                return Task.FromResult(Resultado(respostas.Dequeue()));
             pendente = new TaskCompletionSource<FileResult>();
             TituloPendente = options?.PickerTitle ?? "";
             return pendente.Task;
         }
 
-        /// <summary>The platform's answer: a file path, or empty to cancel.</summary>
-        public static void Responder(string caminho)
+        /// <summary>The platform's answer to the open picker: a file path, or empty to cancel; false when no picker is open.</summary>
+        public static bool Responder(string caminho)
         {
             if (pendente == null)
-            {
-                respostas.Enqueue(caminho);
-                return;
-            }
+                return false;
             var aberto = pendente;
             pendente = null;
             TituloPendente = null;
             aberto.SetResult(Resultado(caminho));
+            return true;
         }
 
-        /// <summary>Closes any open picker and forgets kept answers.</summary>
+        /// <summary>Closes any open picker.</summary>
         public static void Reiniciar()
         {
-            respostas.Clear();
             pendente = null;
             TituloPendente = null;
         }

@@ -34,10 +34,7 @@ namespace Irrigation.Tests
             Editar("Volume por Planta", "3,5");
             Assert.Contains("Exportar Mapa de Dose (cor BrancoBgFrame)", Tela);
             Tocar("[toque] Exportar Mapa de Dose");
-            var texto = Texto("MapaDeDose.shp");
-            var exportado = texto.Substring(texto.IndexOf('/'), texto.IndexOf(".shp") + 4 - texto.IndexOf('/'));
-            Assert.StartsWith(Pasta, exportado);
-            var dose = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(exportado);
+            var dose = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(Path.Combine(Pasta, "MapaDeDose.shp"));
             Assert.Equal(3, dose.Length);
             Assert.All(dose, f => Assert.Equal(3.5, (double)f.Attributes["VOLUME_L"]));
             Assert.Equal(-22.004, dose[1].Geometry.Coordinate.Y, 6);

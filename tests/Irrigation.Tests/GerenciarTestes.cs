@@ -76,7 +76,6 @@ namespace Irrigation.Tests
             Assert.Contains("Exportar Arquivo", Texto("Exportar Arquivo"));
             Tocar("[toque] Exportar Arquivo");
             var exportado = Path.Combine(Pasta, "RetasAB.txt");
-            Assert.Contains(exportado, Tela);
             Assert.Equal(new[] { "Norte", "Sul" }, File.ReadAllLines(exportado));
             Tocar("[toque] Importar Arquivo");
             Executar("arquivo " + exportado);

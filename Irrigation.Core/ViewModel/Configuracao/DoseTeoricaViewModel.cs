@@ -19,7 +19,6 @@ namespace Irrigation.Core.ViewModel.Configuracao
     {
         private readonly string pastaDeExportacao;
         private MapaShape mapaDePlantas;
-        private string caminhoDoArquivoExportado;
 
         public DoseTeoricaViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel,
                                     Func<Presenter<Void, Void>> configurarDistanciaEntreLinhas, string pastaDeExportacao)
@@ -52,8 +51,6 @@ namespace Irrigation.Core.ViewModel.Configuracao
             }
         }
 
-        public string CaminhoDoArquivoExportado { get => caminhoDoArquivoExportado; private set => Definir(ref caminhoDoArquivoExportado, value); }
-
         /// <summary>
         /// Escreve MapaDeDose.shp (com .shx e .dbf): um ponto por planta, com o volume por planta
         /// (VOLUME_L) e o raio irrigado (RAIO_CM) da tela.
@@ -64,9 +61,7 @@ namespace Irrigation.Core.ViewModel.Configuracao
             var plantas = MapaDePlantas.Elementos.Select(planta => (IFeature)new Feature(
                 new Point(planta.Posicao.Longitude, planta.Posicao.Latitude),
                 new AttributesTable { { "VOLUME_L", dose.VolumePorPlantaEmLitros }, { "RAIO_CM", dose.RaioDeIrrigacaoEmCentimetros } }));
-            var caminho = Path.Combine(pastaDeExportacao, "MapaDeDose.shp");
-            NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(plantas, caminho);
-            CaminhoDoArquivoExportado = caminho;
+            NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(plantas, Path.Combine(pastaDeExportacao, "MapaDeDose.shp"));
         }
     }
 }

@@ -35,7 +35,6 @@ namespace Irrigation.Core.ViewModel.Gerenciar
     {
         private readonly string pastaDasRetas;
         private RetaAB retaSelecionada;
-        private string caminhoDoArquivoExportado;
 
         public GerenciarRetaABViewModel(NavigationController navigationController,
                                         Func<Presenter<object, object>> editarTexto,
@@ -70,9 +69,7 @@ namespace Irrigation.Core.ViewModel.Gerenciar
             }, nameof(EstadoBtnImportarArquivo));
             BtnExportarArquivo = CriarComando(_ =>
             {
-                var caminho = Path.Combine(pastaDasRetas, "RetasAB.txt");
-                File.WriteAllLines(caminho, ListaDeRetas.Select(r => r.NomeDaReta));
-                CaminhoDoArquivoExportado = caminho;
+                File.WriteAllLines(Path.Combine(pastaDasRetas, "RetasAB.txt"), ListaDeRetas.Select(r => r.NomeDaReta));
             }, nameof(EstadoBtnExportarArquivo), _ => ListaDeRetas.Count > 0);
         }
 
@@ -88,8 +85,6 @@ namespace Irrigation.Core.ViewModel.Gerenciar
                     comando.AtualizarEstado();
             }
         }
-
-        public string CaminhoDoArquivoExportado { get => caminhoDoArquivoExportado; private set => Definir(ref caminhoDoArquivoExportado, value); }
 
         /// <summary>Não há exibição de carregamento: as operações são imediatas.</summary>
         public bool ExibirCarregamento => false;

@@ -10,6 +10,14 @@ namespace Irrigation.View.Configuracao
         ContentPageComEntryEdit,
         PresenterBase<Core.ViewModel.Configuracao.ConfiguracaoAvancadaDeEnderecoLinhaViewModel, Solribex.Void, Solribex.Void>
     {
+        private void __InitComponentRuntime()
+        {
+            this.LoadFromXaml(typeof(ConfiguracaoAvancadaDeEnderecoLinha));
+            // Looks up the named element after LoadFromXaml has built the tree; calling it earlier
+            // returns nothing, so the order of these two steps must stay.
+            configuracaoAvancadaDeEnderecoLinha = this.FindByName<ContentPageComEntryEdit>(nameof(configuracaoAvancadaDeEnderecoLinha));
+        }
+
         /// <summary>
         /// The presenter's title is the page's own Title, so changing the page title changes what
         /// the presenter reports.

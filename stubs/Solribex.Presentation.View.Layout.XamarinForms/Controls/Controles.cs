@@ -63,7 +63,7 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls
         }
     }
 
-    public enum EnumTipoLegenda { Nenhuma, Porcentagem, Valor }
+    public enum EnumTipoLegenda { Porcentagem }
 
     /// <summary>A progress bar with its legend.</summary>
     public class BarraProgresso : ContentView
@@ -100,8 +100,7 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls
         private void Atualizar()
         {
             var parte = ValorMaximo > 0 ? ValorAtual / ValorMaximo : 0;
-            legenda.Text = TipoLegenda == EnumTipoLegenda.Porcentagem ? $"[{new string('#', (int)Math.Round(Math.Clamp(parte, 0, 1) * 10)).PadRight(10, '.')}] {parte * 100:0}%"
-                : TipoLegenda == EnumTipoLegenda.Valor ? $"{ValorAtual:0.##}/{ValorMaximo:0.##}" : null;
+            legenda.Text = $"[{new string('#', (int)Math.Round(Math.Clamp(parte, 0, 1) * 10)).PadRight(10, '.')}] {parte * 100:0}%";
         }
     }
 

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace Solribex.Presentation.View.Layout.XamarinForms.Pages.ListaSelecao
 {
-    public enum EnumDirecaoSeta { Baixo, Cima }
+    public enum EnumDirecaoSeta { Baixo }
 
     public class ListaSelecaoBorda : ContentView
     {

@@ -8,17 +8,15 @@ using Solribex.Mathematics.Model.GeoMapping;
 
 namespace Solribex.Mathematics.Model.GeoMapping
 {
-    /// <summary>One element of a map: its position (the geometry's centroid) and its attributes.</summary>
+    /// <summary>One element of a map: its position (the geometry's centroid).</summary>
     public class ElementoDoMapa
     {
-        public ElementoDoMapa(PosicaoGeografica posicao, IReadOnlyDictionary<string, object> atributos)
+        public ElementoDoMapa(PosicaoGeografica posicao)
         {
             Posicao = posicao;
-            Atributos = atributos;
         }
 
         public PosicaoGeografica Posicao { get; }
-        public IReadOnlyDictionary<string, object> Atributos { get; }
     }
 
     public class MapaShape
@@ -34,15 +32,9 @@ namespace Solribex.Mathematics.Model.GeoMapping
 
 namespace Solribex.Mathematics.Infrastructure.Shapefile.DBase
 {
-    /// <summary>What was read from the .dbf: its record count.</summary>
+    /// <summary>The session of a .dbf read, handed back by the parser.</summary>
     public class DbfReadSession
     {
-        public DbfReadSession(int registros)
-        {
-            Registros = registros;
-        }
-
-        public int Registros { get; }
     }
 }
 
@@ -52,14 +44,9 @@ namespace Solribex.Mathematics.Infrastructure.Shapefile
     {
         public static MapaShape ReadShapeFile(Stream shp, Stream dbf, out DbfReadSession dbfReadSession)
         {
-            var feicoes = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp, dbf);
-            dbfReadSession = new DbfReadSession(feicoes.Length);
-            return new MapaShape(feicoes.Select(f =>
-            {
-                var centro = f.Geometry.Centroid;
-                var atributos = f.Attributes.GetNames().ToDictionary(n => n, n => f.Attributes[n]);
-                return new ElementoDoMapa(new PosicaoGeografica(centro.Y, centro.X), atributos);
-            }).ToList());
+            dbfReadSession = new DbfReadSession();
+            return new MapaShape(NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp, dbf)
+                .Select(f => new ElementoDoMapa(new PosicaoGeografica(f.Geometry.Centroid.Y, f.Geometry.Centroid.X))).ToList());
         }
     }
 }

@@ -13,7 +13,7 @@ using Xamarin.Forms;
 
 namespace Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid
 {
-    public enum AutoFitType { None, AutoFitText }
+    public enum AutoFitType { AutoFitText }
 
     public class DataGridColumn : BindableObject
     {
