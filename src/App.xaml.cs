@@ -27,7 +27,7 @@ using Void = Solribex.Void;
 namespace Irrigation
 {
     /// <summary>
-    /// Início do aplicativo: monta os modelos de apresentação e as telas, e abre o Root.
+    /// The app's start: composes the presentation models and the screens, and opens Root.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application
@@ -40,14 +40,14 @@ namespace Irrigation
             var navigationController = NavigationController = new NavigationController(() => navegacao.Navigation);
             var irrigationViewModel = new IrrigationViewModel(ReceptorGps.Atual, ModuloDeIrrigacao.Atual);
 
-            // Avisos
+            // Notices
             Presenter<Void, Void> AvisoInercia() => new AvisoInerciaDaValvulaPopUp(new AvisoInerciaDaValvulaPopUpViewModel(navigationController));
             Presenter<Void, Void> AvisoVelocidade() => new AvisoDeVelocidadeTrabalhoPopUp(new AvisoDeVelocidadePopUpViewModel(navigationController));
             Presenter<Void, bool> AvisoTesteCalibracao() => new AvisoTesteCalibracaoPopUp(new AvisoTesteCalibracaoPopUpViewModel(navigationController));
             Presenter<Void, bool> AvisoTesteVolume() => new AvisoTesteVolumePopUp(new AvisoTesteVolumePopUpViewModel(navigationController));
             Presenter<Tuple<int, int>, bool> AvisoTesteVolumeEtapaSelecao() => new AvisoTesteVolumeEtapaSelecaoPopUp(new AvisoTesteVolumeEtapaSelecaoPopUpViewModel(navigationController));
 
-            // Configurações da instalação
+            // Installation settings
             Presenter<Void, Void> ConfigurarGuia() => new ConfigurarGuiaDeNavegacao(new ConfigurarGuiaDeNavegacaoViewModel(navigationController, irrigationViewModel), navigationController);
             Presenter<Void, Void> ConfigurarInerciaDasValvulas() => new ConfigurarInerciaDasValvulasDeIrrigacao(new ConfigurarInerciaDasValvulasDeIrrigacaoViewModel(navigationController, irrigationViewModel, AvisoInercia), navigationController);
             Presenter<Void, Void> ConfigurarComandos() => new ConfigurarComandosDeIrrigacao(new ConfigurarComandosDeIrrigacaoViewModel(navigationController, irrigationViewModel, ConfigurarInerciaDasValvulas), navigationController);
@@ -60,7 +60,7 @@ namespace Irrigation
             Presenter<Void, Void> ConfigurarInstalacao() => new ConfigurarInstalacao(new ConfigurarInstalacaoViewModel(navigationController, ConfigurarGuia, ConfigurarComandos, ConfigurarLinhas, ConfigurarTanque), navigationController);
             Presenter<Void, Void> ConfigurarVelocidade() => new ConfigurarVelocidadeDeTrabalho(new ConfigurarVelocidadeDeTrabalhoViewModel(navigationController, irrigationViewModel, AvisoVelocidade), navigationController);
 
-            // Telas de uma linha
+            // A line's screens
             Presenter<Void, Void> ConfigurarInerciaDaLinha(int linha) => new ConfigurarInerciaDaValvulaDeIrrigacaoLinha(new ConfigurarInerciaDaValvulaDeIrrigacaoLinhaViewModel(navigationController, irrigationViewModel, linha), navigationController);
             Presenter<Void, Void> ConfigurarTempoDeCalibracaoDaLinha(int linha) => new ConfiguracaoDeTempoDeCalibracaoLinha(new ConfiguracaoDeTempoDeCalibracaoLinhaViewModel(navigationController, irrigationViewModel, linha), navigationController);
             Presenter<Void, Void> ConfigurarEnderecosDaLinha(int linha) => new ConfiguracaoAvancadaDeEnderecoLinha(new ConfiguracaoAvancadaDeEnderecoLinhaViewModel(navigationController, irrigationViewModel, linha), navigationController);
@@ -68,7 +68,7 @@ namespace Irrigation
             Presenter<Tuple<int, int>, Void> TesteDeVolumeEtapa2() => new TesteDeVolumeLinhaEtapa2(new TesteDeVolumeLinhaEtapa2ViewModel(navigationController, irrigationViewModel, AvisoTesteVolume, AvisoTesteVolumeEtapaSelecao), navigationController);
             Presenter<Void, Void> TesteDeVolume(int linha) => new TesteDeVolumeLinha(new TesteDeVolumeLinhaViewModel(navigationController, irrigationViewModel, linha, TesteDeVolumeEtapa2), navigationController);
 
-            // Dose, avaliação e retas AB
+            // Dose, evaluation and AB lines
             Presenter<Void, Void> DoseTeorica() => new DoseTeorica(new DoseTeoricaViewModel(navigationController, irrigationViewModel, ConfigurarDistanciaLinhas, FileSystem.AppDataDirectory), navigationController);
             Presenter<Void, Void> AvaliarCalibracao(int linha) => new AvaliarCalibracaoLinha(new AvaliarCalibracaoLinhaViewModel(navigationController, irrigationViewModel, linha, TesteDeCalibracao, ConfigurarVelocidade, DoseTeorica), navigationController);
             Presenter<Void, Void> ConfigurarReta(RetaAB reta) => new GerenciarConfigurarReta(new GerenciarConfigurarRetaViewModel(navigationController, reta, FileSystem.AppDataDirectory), navigationController);
@@ -77,7 +77,7 @@ namespace Irrigation
                 () => EntryEditarTexto.Factory(navigationController, ListaTextos.GerenciarRetaABRenomear), ConfigurarReta, EscolherArquivoDeRetas, FileSystem.AppDataDirectory));
             GerenciarRetasAB = () => gerenciarRetaAB;
 
-            // Pop-ups do Root
+            // Root's popups
             var linhaIrrigacaoAvancadaPopUp = new LinhaIrrigacaoAvancadaPopUp(new LinhaIrrigacaoAvancadaPopUpViewModel(navigationController,
                 ConfigurarInerciaDaLinha, ConfigurarTempoDeCalibracaoDaLinha, ConfigurarEnderecosDaLinha));
             var linhaIrrigacaoPopUpViewModel = new LinhaIrrigacaoPopUpViewModel(navigationController,
@@ -97,7 +97,8 @@ namespace Irrigation
         public NavigationController NavigationController { get; }
 
         /// <summary>
-        /// A gerência das retas AB, composta como as outras telas; nenhuma tela desta versão a abre.
+        /// The AB lines manager, composed like the other screens; no screen of this version opens
+        /// it.
         /// </summary>
         public Func<Presenter<Void, Void>> GerenciarRetasAB { get; }
     }

@@ -7,7 +7,7 @@ using Solribex.Maquina.Capacidade.Aplicativos.Mensagens.ModuloPulverizacao.Aplic
 namespace Irrigation.Core.Entities
 {
     /// <summary>
-    /// Configurações da irrigação: produto, linhas, válvulas, tanque e guia de navegação.
+    /// The irrigation settings: product, lines, valves, tank and navigation guide.
     /// </summary>
     public class ConfiguracaoDaIrrigacao : INotifyPropertyChanged
     {
@@ -68,10 +68,14 @@ namespace Irrigation.Core.Entities
             }
         }
 
-        /// <summary>Quantidade de linhas que trabalham: as linhas de irrigação.</summary>
+        /// <summary>
+        /// The number of lines that work: the irrigation lines.
+        /// </summary>
         public int QuantidadeDeLinhas => QuantidadeDeLinhasDeIrrigacao;
 
-        /// <summary>Cada linha cobre a distância entre linhas: a largura é a soma delas.</summary>
+        /// <summary>
+        /// Each line covers the distance between lines: the width is their sum.
+        /// </summary>
         public double LarguraTotalDeTrabalhoEmMetros => QuantidadeDeLinhas * DistanciaEntreLinhasEmMetros;
 
         public double DistanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros { get => distanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros; set => Definir(ref distanciaParaLigarAPrimeiraLuzVermelhaEmCentimetros, value); }
@@ -85,12 +89,14 @@ namespace Irrigation.Core.Entities
         public double RaioDeIrrigacaoEmCentimetros { get => raioDeIrrigacaoEmCentimetros; set => Definir(ref raioDeIrrigacaoEmCentimetros, value); }
         public double VelocidadeTeoricaDoTrabalhoEmKmPorHora { get => velocidadeTeoricaDoTrabalhoEmKmPorHora; set => Definir(ref velocidadeTeoricaDoTrabalhoEmKmPorHora, value); }
 
-        /// <summary>Endereços das saídas das válvulas, por linha.</summary>
+        /// <summary>
+        /// The addresses of the valves' outputs, per line.
+        /// </summary>
         public Dictionary<int, int[]> EnderecosDasValvulas { get => enderecosDasValvulas; set => Definir(ref enderecosDasValvulas, value); }
 
         /// <summary>
-        /// Copia todos os valores para o destino; os endereços são copiados por linha, para que a
-        /// cópia possa ser editada sem mudar o original.
+        /// Copies every value to the target; the addresses are copied per line, so that the copy
+        /// can be edited without changing the original.
         /// </summary>
         public void CopiarPara(ConfiguracaoDaIrrigacao destino)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Irrigation.Core.Entities
 {
     /// <summary>
-    /// Sessão do usuário: o planejamento de trabalho cujo primeiro mapa o Root mostra.
+    /// The user's session: the work plan whose first map Root shows.
     /// </summary>
     public class SessaoUsuario
     {

@@ -1,7 +1,7 @@
 namespace Irrigation.Core.Estados
 {
     /// <summary>
-    /// As telas do Root.
+    /// Root's screens.
     /// </summary>
     public enum EnumTelaRoot
     {
@@ -11,7 +11,7 @@ namespace Irrigation.Core.Estados
     }
 
     /// <summary>
-    /// Estados de um botão de tela, que dão a sua cor.
+    /// The states of a screen's button, which give its colour.
     /// </summary>
     public enum EstadosDoBotao
     {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace Irrigation.Core.ViewModel
 {
     /// <summary>
-    /// Marcador de covas: conta as covas marcadas pela distância percorrida irrigando.
+    /// The planting-hole marker: counts the holes marked along the distance run while irrigating.
     /// </summary>
     public class ControladorDePlantioViewModel : INotifyPropertyChanged
     {
@@ -23,7 +23,9 @@ namespace Irrigation.Core.ViewModel
 
         public MarcadorDeCovas MarcadorDeCovasClone { get; } = new MarcadorDeCovas();
 
-        /// <summary>Uma cova a cada DistanciaEntreCovasEmMetros, em cada linha de irrigação.</summary>
+        /// <summary>
+        /// One hole every DistanciaEntreCovasEmMetros, on each irrigation line.
+        /// </summary>
         public double QuantidadeDeCovasMarcadas => MarcadorDeCovasClone.DistanciaEntreCovasEmMetros <= 0 ? 0
             : System.Math.Floor(irrigationViewModel.DistanciaIrrigadaEmMetros / MarcadorDeCovasClone.DistanciaEntreCovasEmMetros) * irrigationViewModel.Irrigation.QuantidadeDeLinhasDeIrrigacao;
     }

@@ -13,8 +13,8 @@ using Xamarin.Forms;
 namespace Irrigation.Core.ViewModel
 {
     /// <summary>
-    /// Estado compartilhado da irrigação: as configurações aplicadas (Irrigation) e a cópia que as
-    /// telas editam (IrrigationClone), a posição do GPS e os indicadores de operação.
+    /// The shared irrigation state: the applied settings (Irrigation) and the copy that the screens
+    /// edit (IrrigationClone), the GPS position and the operation indicators.
     /// </summary>
     public class IrrigationViewModel : INotifyPropertyChanged
     {
@@ -52,10 +52,14 @@ namespace Irrigation.Core.ViewModel
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        /// <summary>As configurações aplicadas.</summary>
+        /// <summary>
+        /// The applied settings.
+        /// </summary>
         public ConfiguracaoDaIrrigacao Irrigation { get; } = new ConfiguracaoDaIrrigacao();
 
-        /// <summary>A cópia que as telas de configuração editam.</summary>
+        /// <summary>
+        /// The copy that the settings screens edit.
+        /// </summary>
         public ConfiguracaoDaIrrigacao IrrigationClone { get; } = new ConfiguracaoDaIrrigacao();
 
         public ModuloDeIrrigacao ModuloDeIrrigacao => moduloDeIrrigacao;
@@ -63,19 +67,27 @@ namespace Irrigation.Core.ViewModel
         public PosicaoGeografica PosicaoGPS { get => posicaoGPS; private set => Definir(ref posicaoGPS, value); }
         public double PosicaoGPSHeading { get => posicaoGPSHeading; private set => Definir(ref posicaoGPSHeading, value); }
 
-        /// <summary>Velocidade em km/h.</summary>
+        /// <summary>
+        /// Speed in km/h.
+        /// </summary>
         public double Velocidade { get => velocidade; private set => Definir(ref velocidade, value); }
 
-        /// <summary>Área trabalhada em hectares: distância percorrida irrigando × largura de trabalho.</summary>
+        /// <summary>
+        /// The worked area in hectares: distance run while irrigating × working width.
+        /// </summary>
         public double Area { get => area; private set => Definir(ref area, value); }
 
-        /// <summary>Rendimento em hectares por hora: velocidade × largura de trabalho, enquanto irriga.</summary>
+        /// <summary>
+        /// The yield in hectares per hour: speed × working width, while irrigating.
+        /// </summary>
         public double Rendimento { get => rendimento; private set => Definir(ref rendimento, value); }
 
         public int Satelites { get => satelites; private set => Definir(ref satelites, value); }
         public double AnguloDeRolagem { get => anguloDeRolagem; private set => Definir(ref anguloDeRolagem, value); }
 
-        /// <summary>Distância percorrida irrigando, em metros.</summary>
+        /// <summary>
+        /// The distance run while irrigating, in metres.
+        /// </summary>
         public double DistanciaIrrigadaEmMetros { get; private set; }
 
         public bool EstaFuncionando
@@ -96,9 +108,9 @@ namespace Irrigation.Core.ViewModel
         public ICommand IniciarPararSimulacao { get; }
 
         /// <summary>
-        /// Abre a edição de uma tela: a cópia recebe as configurações aplicadas. Uma tela aberta por
-        /// outra tela de configuração continua a edição desta, e guarda a cópia como estava para a
-        /// poder descartar.
+        /// Opens a screen's edit: the copy gets the applied settings. A screen opened by another
+        /// settings screen goes on with that one's edit, and keeps the copy as it was so that it
+        /// can discard it.
         /// </summary>
         public void IniciarEdicao()
         {
@@ -109,7 +121,9 @@ namespace Irrigation.Core.ViewModel
             edicoes.Push(comoEstava);
         }
 
-        /// <summary>Descarta o que a tela mudou na cópia.</summary>
+        /// <summary>
+        /// Discards what the screen changed in the copy.
+        /// </summary>
         public void DescartarEdicao()
         {
             edicoes.Pop().CopiarPara(IrrigationClone);
@@ -155,7 +169,9 @@ namespace Irrigation.Core.ViewModel
             Rendimento = EstaFuncionando ? Velocidade * Irrigation.LarguraTotalDeTrabalhoEmMetros / 10 : 0;
         }
 
-        /// <summary>Distância em metros entre duas leituras (haversine).</summary>
+        /// <summary>
+        /// The distance in metres between two readings (haversine).
+        /// </summary>
         private static double Distancia(LeituraGps de, LeituraGps ate)
         {
             double Radianos(double graus) => graus * Math.PI / 180;

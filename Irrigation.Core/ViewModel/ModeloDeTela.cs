@@ -8,8 +8,8 @@ using Solribex.Presentation.View.UseCase;
 namespace Irrigation.Core.ViewModel
 {
     /// <summary>
-    /// Comando de um botão de tela: Pressionado enquanto executa, Desabilitado quando não pode
-    /// executar, Normal nos outros casos.
+    /// The command of a screen's button: Pressionado while it runs, Desabilitado when it can't run,
+    /// Normal otherwise.
     /// </summary>
     public class ComandoDeTela : ICommand
     {
@@ -49,7 +49,9 @@ namespace Irrigation.Core.ViewModel
             }
         }
 
-        /// <summary>Avisa a tela de que o estado ou a condição de execução mudou.</summary>
+        /// <summary>
+        /// Tells the screen that the state or the condition to run changed.
+        /// </summary>
         public void AtualizarEstado()
         {
             CanExecuteChanged?.Invoke(this, EventArgs.Empty);
@@ -58,7 +60,7 @@ namespace Irrigation.Core.ViewModel
     }
 
     /// <summary>
-    /// Base dos modelos de apresentação do Irrigation: cria os comandos de botão com o seu estado.
+    /// The base of Irrigation's presentation models: creates the button commands with their state.
     /// </summary>
     public abstract class ModeloDeTelaBase<TIn, TOut> : PresentationModelBase<TIn, TOut>
     {
@@ -67,7 +69,8 @@ namespace Irrigation.Core.ViewModel
         }
 
         /// <summary>
-        /// Cria o comando de um botão; propriedadeDoEstado é a propriedade Estado* que a tela lê.
+        /// Creates a button's command; propriedadeDoEstado is the Estado* property that the screen
+        /// reads.
         /// </summary>
         protected ComandoDeTela CriarComando(Func<object, Task> acao, string propriedadeDoEstado = null, Func<object, bool> podeExecutar = null)
         {

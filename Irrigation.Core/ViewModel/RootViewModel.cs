@@ -14,7 +14,7 @@ using Xamarin.Forms;
 namespace Irrigation.Core.ViewModel
 {
     /// <summary>
-    /// Tela inicial: a configuração (sistema, GPS, linhas, tanque) e a navegação (mapa guia).
+    /// The start screen: configuration (system, GPS, lines, tank) and navigation (guide map).
     /// </summary>
     public class RootViewModel : ModeloDeTelaBase<Void, Void>
     {
@@ -59,7 +59,9 @@ namespace Irrigation.Core.ViewModel
         public ControladorDePlantioViewModel ControladorDePlantioViewModel { get; }
         public SessaoUsuario SessaoUsuario { get; } = new SessaoUsuario();
 
-        /// <summary>A tela do Root que está à vista.</summary>
+        /// <summary>
+        /// Root's screen in view.
+        /// </summary>
         public EnumTelaRoot TelaAtual { get => telaAtual; private set => Definir(ref telaAtual, value); }
 
         public ICommand BtnTelaConfiguracao { get; }
@@ -77,7 +79,9 @@ namespace Irrigation.Core.ViewModel
             }
         }
 
-        /// <summary>Travado no veículo o mapa é visto em perspectiva; livre, de cima.</summary>
+        /// <summary>
+        /// Locked on the vehicle the map is seen in perspective; free, from above.
+        /// </summary>
         public double GuiderPerspectiva => GuideModoNavegacao == EnumModoDeVisualizacao.Travado ? 45 : 0;
 
         public ICommand IGuideZoom { get; }

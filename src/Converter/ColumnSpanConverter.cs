@@ -5,8 +5,8 @@ using Xamarin.Forms;
 namespace Irrigation.Converter
 {
     /// <summary>
-    /// Quantas colunas o fundo do quadro de irrigação do Root ocupa: o quadro de irrigação e, para
-    /// cada linha à vista, o espaço e o quadro da linha.
+    /// How many columns the background of Root's irrigation card spans: the irrigation card and,
+    /// for each line in view, the gap and the line's card.
     /// </summary>
     public class ColumnSpanConverter : IValueConverter
     {

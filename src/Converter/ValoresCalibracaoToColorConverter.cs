@@ -6,8 +6,8 @@ using Xamarin.Forms;
 namespace Irrigation.Converter
 {
     /// <summary>
-    /// Cor de fundo de uma linha da tabela de calibração: a linha do valor esperado (a que atende
-    /// à dose por planta) se destaca das outras.
+    /// The background colour of a calibration table row: the expected value's row (the fastest that
+    /// keeps the water within the plant's radius) stands out from the others.
     /// </summary>
     public class ValoresCalibracaoToColorConverter : IValueConverter
     {

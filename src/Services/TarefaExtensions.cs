@@ -6,8 +6,8 @@ namespace Irrigation.Services
     public static class TarefaExtensions
     {
         /// <summary>
-        /// Aguarda a tarefa voltando ao contexto de sincronização de quem aguarda (a thread da
-        /// interface), onde a tela pode ser mudada.
+        /// Awaits the task coming back to the awaiter's synchronization context (the UI thread),
+        /// where the screen can be changed.
         /// </summary>
         public static ConfiguredTaskAwaitable<T> WithSync<T>(this Task<T> tarefa) => tarefa.ConfigureAwait(true);
     }

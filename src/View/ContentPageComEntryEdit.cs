@@ -9,8 +9,8 @@ using Xamarin.Forms;
 namespace Irrigation.View
 {
     /// <summary>
-    /// Tela cujas entries são editadas na tela EntryEditarDados: o toque numa entry abre o editor
-    /// com o valor e o tamanho máximo dela, e o valor confirmado volta para a entry.
+    /// A page whose entries are edited on the EntryEditarDados screen: a tap on an entry opens the
+    /// editor with its value and max length, and the confirmed value goes back to the entry.
     /// </summary>
     public class ContentPageComEntryEdit : ContentPage
     {

@@ -19,8 +19,8 @@ namespace Irrigation.View
     public partial class Root : ContentPage, PresenterBase<RootViewModel, Solribex.Void, Solribex.Void>
     {
         /// <summary>
-        /// Junta as duas telas do Root: a configuração (montada em código) e a navegação (o mapa do
-        /// XAML), escolhidas pelo RootTemplateSelector conforme a TelaAtual, com uma aba para cada.
+        /// Joins Root's two screens: configuration (built in code) and navigation (the XAML's map),
+        /// picked by RootTemplateSelector from TelaAtual, with a tab for each.
         /// </summary>
         private void MontarTelas()
         {
@@ -39,7 +39,8 @@ namespace Irrigation.View
         }
 
         /// <summary>
-        /// Aba de uma tela do Root: cor e imagem de selecionada quando a tela está à vista.
+        /// The tab of one of Root's screens: the selected colour and image when the screen is in
+        /// view.
         /// </summary>
         private Frame Aba(EnumTelaRoot tela, string titulo, string caminhoComando)
         {
@@ -208,7 +209,7 @@ namespace Irrigation.View
             barraProgresso.SetValue(BarraProgresso.ValorAtualProperty, 75d);
             gridDoses.Children.Add(barraProgresso);
             quadroIrrigacao.Content = gridDoses;
-            // O quadro de irrigação, onde está a barra do tanque, abre o pop-up do tanque.
+            // The irrigation card, where the tank's bar is, opens the tank popup.
             var tapTanque = new TapGestureRecognizer();
             tapTanque.SetBinding(TapGestureRecognizer.CommandProperty, Vincular("ModeloApresentacao.BtnPopUpTanque"));
             tapTanque.Tapped += TapTanquePopUp;

@@ -1,5 +1,5 @@
-// Membros de outra versão do Root (mediador, notificações e RootPopUp): ficam fora da compilação
-// (Irrigation.csproj); o que esta versão compartilha com eles está em Root.6.xaml.cs.
+// Members of another version of Root (mediator, notifications and RootPopUp): they stay out of the
+// build (Irrigation.csproj); what this version shares with them is in Root.6.xaml.cs.
 using Irrigation.Core.Estados;
 using Irrigation.Presenter;
 using System;

@@ -18,7 +18,8 @@ namespace Irrigation.Tests
         {
             Abrir();
             Assert.EndsWith("Avaliar a Calibração 2", Tela.Split('\n')[2]);
-            // T 4 s, inertia 0,2 s, plant radius 0,5 m: at 1 km/h two valves (2,2 s) run 0,31 m, one valve (4,2 s) 0,58 m
+            // T 4 s, inertia 0,2 s, plant radius 0,5 m: at 1 km/h two valves (2,2 s) run 0,31 m,
+            // one valve (4,2 s) 0,58 m
             Assert.Equal("[toque] 1 0,31 0,58 61 (cor CorDeFundoValorEsperadoDataGridAvaliarCalibracao)", Texto("[toque] 1 "));
             Assert.DoesNotContain("ValorEsperado", Texto("[toque] 2 "));
             Tocar("[toque] Dose Teórica");
@@ -51,7 +52,8 @@ namespace Irrigation.Tests
             }
             Tocar("[botão] Voltar");
             Assert.Equal("Root", Topo);
-            // voltar pela plataforma (a tela não trata o botão): o botão do pop-up abre de novo
+            // back through the platform (the screen does not handle the button): the popup's button
+            // opens it again
             Tocar("[botão] Linha 2");
             Tocar("[toque] Avaliar Calibração");
             Executar("voltar");

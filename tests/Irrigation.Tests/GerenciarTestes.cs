@@ -3,7 +3,9 @@ using Xunit;
 
 namespace Irrigation.Tests
 {
-    /// <summary>No screen of this version opens the AB lines: the tests present them as App composes them.</summary>
+    /// <summary>
+    /// No screen of this version opens the AB lines: the tests present them as App composes them.
+    /// </summary>
     public class GerenciarTestes : TesteDoApp
     {
         private void Abrir(params string[] retas)

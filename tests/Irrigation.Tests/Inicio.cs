@@ -8,7 +8,9 @@ using Xunit;
 
 namespace Irrigation.Tests
 {
-    /// <summary>Starts App the way the host does and drives it through the host's commands.</summary>
+    /// <summary>
+    /// Starts App the way the host does and drives it through the host's commands.
+    /// </summary>
     public abstract class TesteDoApp
     {
         protected TesteDoApp()
@@ -18,12 +20,16 @@ namespace Irrigation.Tests
             Host = new Interpretador();
         }
 
-        /// <summary>The app's data folder for this test.</summary>
+        /// <summary>
+        /// The app's data folder for this test.
+        /// </summary>
         protected string Pasta { get; }
 
         protected Interpretador Host { get; }
 
-        /// <summary>The class of the top popup or page.</summary>
+        /// <summary>
+        /// The class of the top popup or page.
+        /// </summary>
         protected string Topo => Host.Tela.Pagina.GetType().Name;
 
         protected string Tela => Host.Tela.ToString();
@@ -36,7 +42,10 @@ namespace Irrigation.Tests
             return saida;
         }
 
-        /// <summary>The number of the first line that contains texto (after the line that contains depoisDe).</summary>
+        /// <summary>
+        /// The number of the first line that contains texto (after the line that contains
+        /// depoisDe).
+        /// </summary>
         protected int Linha(string texto, string depoisDe = null)
         {
             var elementos = Host.Tela.Elementos;
@@ -50,7 +59,9 @@ namespace Irrigation.Tests
 
         protected string Tocar(string texto, string depoisDe = null) => Executar($"toque {Linha(texto, depoisDe)}");
 
-        /// <summary>Edits an entry through EntryEditarDados: tap, type, then confirm (or cancel).</summary>
+        /// <summary>
+        /// Edits an entry through EntryEditarDados: tap, type, then confirm (or cancel).
+        /// </summary>
         protected string Editar(string entrada, string valor, bool confirmar = true)
         {
             Tocar("[entrada] " + entrada);

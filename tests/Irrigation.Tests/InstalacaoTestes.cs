@@ -4,7 +4,9 @@ namespace Irrigation.Tests
 {
     public class InstalacaoTestes : TesteDoApp
     {
-        /// <summary>Opens a settings screen the way a user gets there.</summary>
+        /// <summary>
+        /// Opens a settings screen the way a user gets there.
+        /// </summary>
         private void Abrir(string tela)
         {
             switch (tela)

@@ -14,7 +14,9 @@ using Xunit;
 
 namespace Irrigation.Tests
 {
-    /// <summary>The rules that the screens rest on: converters, template selectors and the settings entity.</summary>
+    /// <summary>
+    /// The rules that the screens rest on: converters, template selectors and the settings entity.
+    /// </summary>
     public class RegrasTestes
     {
         private static object Converter(IValueConverter conversor, object valor, Type tipo, object parametro = null) =>

@@ -48,7 +48,7 @@ namespace Irrigation.Tests
             Tocar("[toque] Navegação");
             Tocar("[botão] Power");
             Executar("gps -22 -47 90 10", "gps -22 -46.999 90 10");
-            // 0,001° de longitude a 22° S ≈ 103 m, vezes 2 linhas × 3 m = 0,06 ha; 10 km/h × 6 m = 6 ha/h
+            // 0,001° of longitude at 22° S ≈ 103 m, times 2 lines × 3 m = 0,06 ha; 10 km/h × 6 m = 6 ha/h
             Assert.Equal("Velocidade: 10,00 km/h", Texto("Velocidade"));
             Assert.Equal("Area: 0,06 ha", Texto("Area"));
             Assert.Equal("Rendimento: 6,00 ha/h", Texto("Rendimento"));
@@ -64,7 +64,7 @@ namespace Irrigation.Tests
             Tocar("[botão] Power: desligado", "DoseTeorica");
             Executar("espere 10");
             Tocar("[toque] Navegação");
-            // 36 km/h para o norte durante 10 s: 100 m, 0,000899° de latitude
+            // 36 km/h north for 10 s: 100 m, 0,000899° of latitude
             Assert.Contains("posição -21.999101, -47.000000", Texto("Mapa:"));
             Tocar("[toque] Configuração");
             Tocar("[botão] Power: ligado", "DoseTeorica");

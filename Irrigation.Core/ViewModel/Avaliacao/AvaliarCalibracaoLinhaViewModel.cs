@@ -39,7 +39,9 @@ namespace Irrigation.Core.ViewModel.Avaliacao
     /// </summary>
     public class AvaliarCalibracaoLinhaViewModel : ModeloDeTelaBase<Void, Void>
     {
-        /// <summary>Velocidades da tabela, em km/h.</summary>
+        /// <summary>
+        /// The table's speeds, in km/h.
+        /// </summary>
         private static readonly int[] Velocidades = Enumerable.Range(1, 10).ToArray();
 
         private readonly IrrigationViewModel irrigationViewModel;
@@ -96,7 +98,10 @@ namespace Irrigation.Core.ViewModel.Avaliacao
             return valores;
         }
 
-        /// <summary>A tabela é calculada ao abrir a tela e ao voltar de cada tela que ela abre.</summary>
+        /// <summary>
+        /// The table is worked out when the screen opens and on coming back from each screen it
+        /// opens.
+        /// </summary>
         protected override void AoIniciar(Void input)
         {
             Calcular();

@@ -6,9 +6,9 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Configuracao
 {
     /// <summary>
-    /// Endereços das saídas das dez válvulas de uma linha. Sem endereço guardado, a válvula N da
-    /// linha L usa a saída (L - 1) × 10 + N; confirmar guarda os endereços da linha e os envia ao
-    /// implemento.
+    /// The output addresses of a line's ten valves. With no address kept, valve N of line L uses
+    /// output (L - 1) × 10 + N; confirming keeps the line's addresses and sends them to the
+    /// implement.
     /// </summary>
     public class ConfiguracaoAvancadaDeEnderecoLinhaViewModel : ConfiguracaoDaLinhaViewModelBase
     {
@@ -20,7 +20,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         {
         }
 
-        /// <summary>As saídas do módulo: dez por linha, para três linhas.</summary>
+        /// <summary>
+        /// The module's outputs: ten per line, for three lines.
+        /// </summary>
         public IReadOnlyList<int> ListaDeEnderecos { get; } = Enumerable.Range(1, 3 * Valvulas).ToList();
 
         public int EnderecoValvula1 { get => enderecos[0]; set => DefinirEndereco(0, value); }

@@ -6,9 +6,10 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Configuracao
 {
     /// <summary>
-    /// Tela de configuração: ao abrir, a cópia (IrrigationClone) recebe as configurações aplicadas
-    /// (aberta por outra tela de configuração, continua a edição dela); Confirmar aplica a cópia
-    /// (ExibirCarregamento enquanto aplica) e sai; Voltar descarta o que a tela mudou e sai.
+    /// A settings screen: on opening, the copy (IrrigationClone) gets the applied settings (opened
+    /// by another settings screen, it goes on with that one's edit); Confirmar applies the copy
+    /// (ExibirCarregamento while it applies), or leaves it for the outer screen, and leaves; Voltar
+    /// discards what the screen changed and leaves.
     /// </summary>
     public abstract class ConfiguracaoViewModelBase : ModeloDeTelaBase<Void, Void>
     {
@@ -43,7 +44,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
             return base.VoltarComBackButtonPressAsync(input, backButtonPressed);
         }
 
-        /// <summary>Passa para a cópia o que a tela edita fora dela, antes de a aplicar.</summary>
+        /// <summary>
+        /// Hands on to the copy what the screen edits outside it, before it is applied.
+        /// </summary>
         protected virtual void AntesDeAplicar()
         {
         }
@@ -63,7 +66,7 @@ namespace Irrigation.Core.ViewModel.Configuracao
     }
 
     /// <summary>
-    /// Configuração de uma linha de irrigação: o cabeçalho mostra a linha.
+    /// The settings of one irrigation line: the header shows the line.
     /// </summary>
     public abstract class ConfiguracaoDaLinhaViewModelBase : ConfiguracaoViewModelBase
     {

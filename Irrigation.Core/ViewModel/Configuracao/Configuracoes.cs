@@ -11,7 +11,9 @@ using Void = Solribex.Void;
 
 namespace Irrigation.Core.ViewModel.Configuracao
 {
-    /// <summary>Menu da instalação: abre as telas de guia, comandos, linhas e tanque.</summary>
+    /// <summary>
+    /// The installation menu: opens the guide, commands, lines and tank screens.
+    /// </summary>
     public class ConfigurarInstalacaoViewModel : ModeloDeTelaBase<Void, Void>
     {
         public ConfigurarInstalacaoViewModel(NavigationController navigationController,
@@ -39,7 +41,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         public EstadosDoBotao EstadoConfigurarTelaTanqueDeIrrigacao => BtnConfigurarTelaTanqueDeIrrigacao.Estado;
     }
 
-    /// <summary>Menu das linhas de irrigação: abre as telas de distâncias e deslocamento.</summary>
+    /// <summary>
+    /// The irrigation lines menu: opens the distance and offset screens.
+    /// </summary>
     public class ConfigurarLinhasDeIrrigacaoViewModel : ModeloDeTelaBase<Void, Void>
     {
         public ConfigurarLinhasDeIrrigacaoViewModel(NavigationController navigationController,
@@ -71,7 +75,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         }
     }
 
-    /// <summary>Comandos de irrigação: produto, linhas, válvulas e tempos; a linha da inércia abre a sua tela.</summary>
+    /// <summary>
+    /// Irrigation commands: product, lines, valves and times; the inertia row opens its screen.
+    /// </summary>
     public class ConfigurarComandosDeIrrigacaoViewModel : ConfiguracaoViewModelBase
     {
         public ConfigurarComandosDeIrrigacaoViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel,
@@ -81,7 +87,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
             BtnConfigurarTelaComandosDeIrrigacao = CriarComando(_ => NavigationController.RunAsync(configurarInerciaDasValvulasDeIrrigacao(), Void.Value), nameof(EstadoBtnInerciaDasValvulas));
         }
 
-        /// <summary>Linhas de irrigação que o implemento pode ter.</summary>
+        /// <summary>
+        /// The irrigation lines that the implement can have.
+        /// </summary>
         public IReadOnlyList<int> ListaQuantidadeDeLinhas { get; } = new[] { 1, 2, 3 };
 
         public IReadOnlyList<int> ListaQuantidadeDeValvulasPorLinha { get; } = Enumerable.Range(1, 10).ToArray();
@@ -90,7 +98,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         public EstadosDoBotao EstadoBtnInerciaDasValvulas => BtnConfigurarTelaComandosDeIrrigacao.Estado;
     }
 
-    /// <summary>Inércia das válvulas: tempos de abertura e fechamento; os botões de informação abrem o aviso.</summary>
+    /// <summary>
+    /// Valve inertia: opening and closing times; the information buttons open the notice.
+    /// </summary>
     public class ConfigurarInerciaDasValvulasDeIrrigacaoViewModel : ConfiguracaoViewModelBase
     {
         public ConfigurarInerciaDasValvulasDeIrrigacaoViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel,
@@ -107,7 +117,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         public EstadosDoBotao EstadoBtnInformacaoFechamentoValvula => BtnInformacaoFechamentoValvula.Estado;
     }
 
-    /// <summary>Distância entre o GPS e a irrigação, e se a barra fica à frente ou atrás.</summary>
+    /// <summary>
+    /// The distance between the GPS and the irrigation, and whether the bar is in front or behind.
+    /// </summary>
     public class ConfigurarDistanciaEntreGpsEIrrigacaoViewModel : ConfiguracaoViewModelBase
     {
         public ConfigurarDistanciaEntreGpsEIrrigacaoViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel)
@@ -137,7 +149,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         }
     }
 
-    /// <summary>Distância entre linhas; mostra as linhas e a largura total de trabalho.</summary>
+    /// <summary>
+    /// The distance between lines; shows the lines and the total working width.
+    /// </summary>
     public class ConfigurarDistanciaEntreLinhasViewModel : ConfiguracaoViewModelBase
     {
         public ConfigurarDistanciaEntreLinhasViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel)
@@ -145,12 +159,16 @@ namespace Irrigation.Core.ViewModel.Configuracao
         {
         }
 
-        /// <summary>As informações não têm tela: os botões ficam desabilitados.</summary>
+        /// <summary>
+        /// The information has no screen: the buttons stay disabled.
+        /// </summary>
         public EstadosDoBotao EstadoBtnInformacaoQuantLinhas => EstadosDoBotao.Desabilitado;
         public EstadosDoBotao EstadoBtnInformacaoLargTrabalho => EstadosDoBotao.Desabilitado;
     }
 
-    /// <summary>Deslocamento da linha central, e se ela fica à frente ou atrás.</summary>
+    /// <summary>
+    /// The central line's offset, and whether it is in front or behind.
+    /// </summary>
     public class ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel : ConfiguracaoViewModelBase
     {
         public ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel)
@@ -188,7 +206,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         }
     }
 
-    /// <summary>Encher o tanque: o líquido que está no tanque.</summary>
+    /// <summary>
+    /// Filling the tank: the liquid in the tank.
+    /// </summary>
     public class TanqueDeIrrigacaoViewModel : ConfiguracaoViewModelBase
     {
         public TanqueDeIrrigacaoViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel)
@@ -197,7 +217,9 @@ namespace Irrigation.Core.ViewModel.Configuracao
         }
     }
 
-    /// <summary>Velocidade de trabalho; o botão de informação abre o aviso de velocidade.</summary>
+    /// <summary>
+    /// The working speed; the information button opens the speed notice.
+    /// </summary>
     public class ConfigurarVelocidadeDeTrabalhoViewModel : ConfiguracaoViewModelBase
     {
         public ConfigurarVelocidadeDeTrabalhoViewModel(NavigationController navigationController, IrrigationViewModel irrigationViewModel,

@@ -12,8 +12,8 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Configuracao
 {
     /// <summary>
-    /// Mapa de dose: volume por planta e raio irrigado; o mapa de plantas importado é exportado
-    /// como shapefile de pontos com a dose de cada planta.
+    /// The dose map: volume per plant and irrigated radius; the imported plant map is exported as a
+    /// point shapefile with each plant's dose.
     /// </summary>
     public class DoseTeoricaViewModel : ConfiguracaoViewModelBase
     {
@@ -34,13 +34,19 @@ namespace Irrigation.Core.ViewModel.Configuracao
 
         public EstadosDoBotao EstadoBtnDistanciaEntreLinhas => BtnDistanciaEntreLinhas.Estado;
 
-        /// <summary>A importação é feita pela própria tela: o botão está sempre pronto.</summary>
+        /// <summary>
+        /// The import is the screen's own: the button is always ready.
+        /// </summary>
         public EstadosDoBotao EstadoBtnImportarArquivo => EstadosDoBotao.Normal;
 
-        /// <summary>Desabilitado enquanto não há plantas carregadas.</summary>
+        /// <summary>
+        /// Disabled while no plants are loaded.
+        /// </summary>
         public EstadosDoBotao EstadoBtnExportarArquivo => BtnExportarArquivo.Estado;
 
-        /// <summary>As plantas que o mapa da tela carregou.</summary>
+        /// <summary>
+        /// The plants that the screen's map loaded.
+        /// </summary>
         public MapaShape MapaDePlantas
         {
             get => mapaDePlantas;
@@ -52,8 +58,8 @@ namespace Irrigation.Core.ViewModel.Configuracao
         }
 
         /// <summary>
-        /// Escreve MapaDeDose.shp (com .shx e .dbf): um ponto por planta, com o volume por planta
-        /// (VOLUME_L) e o raio irrigado (RAIO_CM) da tela.
+        /// Writes MapaDeDose.shp (with .shx and .dbf): one point per plant, with the screen's
+        /// volume per plant (VOLUME_L) and irrigated radius (RAIO_CM).
         /// </summary>
         private void Exportar()
         {

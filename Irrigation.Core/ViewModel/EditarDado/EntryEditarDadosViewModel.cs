@@ -6,7 +6,7 @@ using Xamarin.Forms;
 namespace Irrigation.Core.ViewModel.EditarDado
 {
     /// <summary>
-    /// Como o valor é editado: número ou texto.
+    /// How the value is edited: number or text.
     /// </summary>
     public enum EnumNumOuTexto
     {
@@ -15,8 +15,8 @@ namespace Irrigation.Core.ViewModel.EditarDado
     }
 
     /// <summary>
-    /// Edição de um valor: entrada (valor atual, tamanho máximo da entry); saída o valor
-    /// confirmado, ou nada (default) quando a edição é cancelada.
+    /// Editing a value: input (current value, the entry's max length); output the confirmed value,
+    /// or nothing (default) when the edit is cancelled.
     /// </summary>
     public class EntryEditarDadosViewModel<T1, T2> : ModeloDeTelaBase<Tuple<T1, int>, T2>
     {
@@ -44,8 +44,8 @@ namespace Irrigation.Core.ViewModel.EditarDado
     }
 
     /// <summary>
-    /// Edição de um texto: entrada o texto atual; saída o texto confirmado, ou nada (default)
-    /// quando a edição é cancelada.
+    /// Editing a text: input the current text; output the confirmed text, or nothing (default) when
+    /// the edit is cancelled.
     /// </summary>
     public class EntryEditarTextoViewModel<T1, T2> : ModeloDeTelaBase<T1, T2>
     {

@@ -14,7 +14,9 @@ using Void = Solribex.Void;
 
 namespace Irrigation.Core.ViewModel.Gerenciar
 {
-    /// <summary>Uma reta AB: o seu nome e o arquivo de reta escolhido para ela.</summary>
+    /// <summary>
+    /// An AB line: its name and the line file chosen for it.
+    /// </summary>
     public class RetaAB : INotifyPropertyChanged
     {
         private string nomeDaReta;
@@ -27,9 +29,9 @@ namespace Irrigation.Core.ViewModel.Gerenciar
     }
 
     /// <summary>
-    /// Gerência das retas AB: a lista, renomear, apagar e configurar a reta selecionada, importar
-    /// e exportar a lista. O arquivo de retas é texto, um nome por linha, de modo que o que se
-    /// exporta se importa de novo na mesma lista.
+    /// Managing the AB lines: the list; renaming, deleting and configuring the selected line;
+    /// importing and exporting the list. The lines file is text, one name a line, so what is
+    /// exported imports again as the same list.
     /// </summary>
     public class GerenciarRetaABViewModel : ModeloDeTelaBase<Void, Void>
     {
@@ -86,7 +88,9 @@ namespace Irrigation.Core.ViewModel.Gerenciar
             }
         }
 
-        /// <summary>Não há exibição de carregamento: as operações são imediatas.</summary>
+        /// <summary>
+        /// No loading is shown: the actions are immediate.
+        /// </summary>
         public bool ExibirCarregamento => false;
 
         public ICommand BtnVoltar { get; }
@@ -102,15 +106,17 @@ namespace Irrigation.Core.ViewModel.Gerenciar
         public EstadosDoBotao EstadoBtnExportarArquivo => BtnExportarArquivo.Estado;
     }
 
-    /// <summary>Um arquivo de retas AB da pasta das retas.</summary>
+    /// <summary>
+    /// An AB lines file in the lines folder.
+    /// </summary>
     public class ArquivoDeReta
     {
         public string NomeDaArquivoReta { get; set; }
     }
 
     /// <summary>
-    /// Configuração de uma reta AB: lista os arquivos de retas da pasta; confirmar dá à reta o
-    /// arquivo escolhido, voltar a deixa como estava.
+    /// Configuring an AB line: lists the line files of the folder; confirming gives the line the
+    /// chosen file, going back leaves it as it was.
     /// </summary>
     public class GerenciarConfigurarRetaViewModel : ModeloDeTelaBase<Void, Void>
     {
@@ -133,7 +139,9 @@ namespace Irrigation.Core.ViewModel.Gerenciar
             });
         }
 
-        /// <summary>O nome da reta configurada.</summary>
+        /// <summary>
+        /// The name of the line being configured.
+        /// </summary>
         public string Linha => reta.NomeDaReta;
 
         public IReadOnlyList<ArquivoDeReta> ListaDeRetas { get; }

@@ -5,7 +5,9 @@ using Xamarin.Forms;
 
 namespace Irrigation.Core.ViewModel.PopUp
 {
-    /// <summary>Aviso sobre a inércia das válvulas: só se fecha.</summary>
+    /// <summary>
+    /// The notice on valve inertia: it only closes.
+    /// </summary>
     public class AvisoInerciaDaValvulaPopUpViewModel : ModeloDeTelaBase<Void, Void>
     {
         public AvisoInerciaDaValvulaPopUpViewModel(NavigationController navigationController) : base(navigationController)
@@ -16,7 +18,9 @@ namespace Irrigation.Core.ViewModel.PopUp
         public ICommand BtnVoltar { get; }
     }
 
-    /// <summary>Aviso sobre a velocidade de trabalho: fecha-se com voltar ou com um toque fora.</summary>
+    /// <summary>
+    /// The notice on working speed: it closes on back or on a tap outside.
+    /// </summary>
     public class AvisoDeVelocidadePopUpViewModel : ModeloDeTelaBase<Void, Void>
     {
         public AvisoDeVelocidadePopUpViewModel(NavigationController navigationController) : base(navigationController)
@@ -29,7 +33,9 @@ namespace Irrigation.Core.ViewModel.PopUp.Aviso
 {
     using Tuple = System.Tuple<int, int>;
 
-    /// <summary>Pergunta de Sim (true) ou Não (false); voltar e toque fora respondem Não.</summary>
+    /// <summary>
+    /// A Sim (true) or Não (false) question; back and a tap outside answer Não.
+    /// </summary>
     public abstract class AvisoSimNaoViewModelBase<TIn> : ModeloDeTelaBase<TIn, bool>
     {
         protected AvisoSimNaoViewModelBase(NavigationController navigationController) : base(navigationController)
@@ -56,7 +62,9 @@ namespace Irrigation.Core.ViewModel.PopUp.Aviso
         }
     }
 
-    /// <summary>Aviso de seleção do teste de volume: entrada (linha, válvula selecionada).</summary>
+    /// <summary>
+    /// The volume test's selection notice: input (line, selected valve).
+    /// </summary>
     public class AvisoTesteVolumeEtapaSelecaoPopUpViewModel : AvisoSimNaoViewModelBase<Tuple>
     {
         private int numeroDaValvula;

@@ -9,7 +9,9 @@ namespace Irrigation.Core.ViewModel.PopUp
         {
         }
 
-        /// <summary>A informação do GPS não tem tela: o botão fica desabilitado.</summary>
+        /// <summary>
+        /// The GPS information has no screen: the button stays disabled.
+        /// </summary>
         public EstadosDoBotao EstadoBtnInformacao => EstadosDoBotao.Desabilitado;
     }
 }

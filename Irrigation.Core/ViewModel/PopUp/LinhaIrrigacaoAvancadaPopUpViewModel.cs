@@ -8,7 +8,7 @@ using Solribex.Presentation.View.UseCase;
 namespace Irrigation.Core.ViewModel.PopUp
 {
     /// <summary>
-    /// Configuração avançada de uma linha: inércia das válvulas, tempo de calibração e endereços.
+    /// A line's advanced settings: valve inertia, calibration time and addresses.
     /// </summary>
     public class LinhaIrrigacaoAvancadaPopUpViewModel : PopUpMenuViewModelBase
     {
@@ -33,7 +33,9 @@ namespace Irrigation.Core.ViewModel.PopUp
         public EstadosDoBotao EstadoConfigurarInerciaDaValvulaDeIrrigacaoLinha => BtnConfigurarInerciaDaValvulaDeIrrigacaoLinha.Estado;
         public EstadosDoBotao EstadoConfiguracaoDeTempoDeCalibracaoLinha => BtnConfiguracaoDeTempoDeCalibracaoLinha.Estado;
 
-        /// <summary>Estado do botão de endereços, o nome que a tela lê na linha "Endereço".</summary>
+        /// <summary>
+        /// The addresses button's state, the name that the screen reads on the "Endereço" row.
+        /// </summary>
         public EstadosDoBotao EstadoTesteDeCalibracaoLinha => BtnConfiguracaoAvancadaEndereco.Estado;
     }
 }

@@ -8,7 +8,7 @@ using Solribex.Presentation.View.UseCase;
 namespace Irrigation.Core.ViewModel.PopUp
 {
     /// <summary>
-    /// Menu de uma linha de irrigação: testes, avaliação e configuração avançada da linha.
+    /// An irrigation line's menu: the line's tests, evaluation and advanced settings.
     /// </summary>
     public class LinhaIrrigacaoPopUpViewModel : PopUpMenuViewModelBase
     {
@@ -31,7 +31,9 @@ namespace Irrigation.Core.ViewModel.PopUp
             }, nameof(EstadoBtnConfiguracaoAvancada));
         }
 
-        /// <summary>Número da linha do pop-up.</summary>
+        /// <summary>
+        /// The number of the popup's line.
+        /// </summary>
         public int Linha { get => linha; set => Definir(ref linha, value); }
 
         public ComandoDeTela BtnTesteDeCalibracaoLinha { get; }

@@ -7,7 +7,7 @@ using Solribex.Presentation.View;
 namespace Irrigation.Core.ViewModel.PopUp
 {
     /// <summary>
-    /// Pop-up de menu: cada botão fecha o pop-up e abre a sua tela.
+    /// A menu popup: each button closes the popup and opens its screen.
     /// </summary>
     public abstract class PopUpMenuViewModelBase : ModeloDeTelaBase<Void, Void>
     {

@@ -23,7 +23,9 @@ namespace Irrigation.Core.ViewModel.PopUp
         public EstadosDoBotao EstadoBtnConfiguracaoDeInstalacao => BtnConfiguracaoDeInstalacao.Estado;
         public EstadosDoBotao EstadoBtnSistemaVelocidadeDeTrabalho => BtnConfigurarVelocidadeDeTrabalho.Estado;
 
-        /// <summary>A informação do sistema não tem tela: o botão fica desabilitado.</summary>
+        /// <summary>
+        /// The system information has no screen: the button stays disabled.
+        /// </summary>
         public EstadosDoBotao EstadoBtnInformacao => EstadosDoBotao.Desabilitado;
     }
 }

@@ -7,8 +7,8 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Teste
 {
     /// <summary>
-    /// Teste de calibração de uma linha (entrada: a linha): depois do aviso, as válvulas da linha
-    /// abrem e fecham em ciclos de um segundo até o tempo de teste; Parar interrompe e fecha.
+    /// A line's calibration test (input: the line): after the notice, the line's valves open and
+    /// close in one-second cycles until the test time; Parar stops and closes them.
     /// </summary>
     public class TesteDeCalibracaoLinhaViewModel : TesteDeLinhaViewModelBase<int>
     {
@@ -25,7 +25,9 @@ namespace Irrigation.Core.ViewModel.Teste
             });
         }
 
-        /// <summary>Desabilitado enquanto o teste corre: o botão diz Parar.</summary>
+        /// <summary>
+        /// Desabilitado while the test runs: the button says Parar.
+        /// </summary>
         public EstadosDoBotao EstadoBtnCalibrar => Testando ? EstadosDoBotao.Desabilitado : EstadosDoBotao.Normal;
 
         public ComandoDeTela BtnCalibrar { get; }

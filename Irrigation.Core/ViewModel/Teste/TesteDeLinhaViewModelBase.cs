@@ -8,9 +8,9 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Teste
 {
     /// <summary>
-    /// Teste de uma linha que corre pelo tempo de teste das configurações: a barra de progresso
-    /// vai de 0 a 100 nesse tempo, contado em segundos pelo relógio do dispositivo; voltar para o
-    /// teste antes de sair.
+    /// A line test that runs for the settings' test time: the progress bar goes from 0 to 100 in
+    /// that time, counted in seconds on the device's clock; going back stops the test before
+    /// leaving.
     /// </summary>
     public abstract class TesteDeLinhaViewModelBase<TIn> : ModeloDeTelaBase<TIn, Void>
     {
@@ -44,7 +44,9 @@ namespace Irrigation.Core.ViewModel.Teste
             }
         }
 
-        /// <summary>A tela só se edita e se deixa quando o teste não está correndo.</summary>
+        /// <summary>
+        /// The screen is edited and left only while no test runs.
+        /// </summary>
         public bool BarraDeProgressoNaoSendoUsada => !Testando;
 
         public ICommand BtnVoltar { get; }
@@ -55,7 +57,9 @@ namespace Irrigation.Core.ViewModel.Teste
             return base.VoltarComBackButtonPressAsync(input, backButtonPressed);
         }
 
-        /// <summary>Começa o teste: a cada segundo, Ciclo(segundo); ao fim do tempo, Terminar.</summary>
+        /// <summary>
+        /// Starts the test: each second, Ciclo(second); at the end of the time, Terminar.
+        /// </summary>
         protected void Iniciar()
         {
             var duracao = Math.Max(1, IrrigationViewModel.Irrigation.TempoNoTesteDeCalibracaoEmSegundos);
@@ -80,7 +84,9 @@ namespace Irrigation.Core.ViewModel.Teste
             });
         }
 
-        /// <summary>Para o teste e fecha as válvulas.</summary>
+        /// <summary>
+        /// Stops the test and closes the valves.
+        /// </summary>
         protected void Parar()
         {
             if (!Testando)

@@ -7,8 +7,8 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Teste
 {
     /// <summary>
-    /// Teste de volume, segunda etapa (entrada: linha, primeira válvula): escolhe a válvula vizinha
-    /// e testa as duas; a válvula 1 abre, depois a 2, e as duas fecham ao fim do tempo de teste.
+    /// The volume test, second step (input: line, first valve): picks the neighbouring valve and
+    /// tests both; valve 1 opens, then valve 2, and both close at the end of the test time.
     /// </summary>
     public class TesteDeVolumeLinhaEtapa2ViewModel : TesteDeLinhaViewModelBase<Tuple<int, int>>
     {
@@ -40,11 +40,15 @@ namespace Irrigation.Core.ViewModel.Teste
         public int NumeroSegundaValvulaEsquerda => NumeroPrimeiraValvulaSelecionada - 1;
         public int NumeroSegundaValvulaDireita => NumeroPrimeiraValvulaSelecionada + 1;
 
-        /// <summary>As vizinhas só existem dentro da linha.</summary>
+        /// <summary>
+        /// Neighbours exist only within the line.
+        /// </summary>
         public bool BotaoSegundaValvulaEsquerdaVisivel => NumeroSegundaValvulaEsquerda >= 1;
         public bool BotaoSegundaValvulaDireitaVisivel => NumeroSegundaValvulaDireita <= IrrigationViewModel.Irrigation.QuantidadeDeValvulasPorLinha;
 
-        /// <summary>A segunda válvula escolhida; 0 quando nenhuma.</summary>
+        /// <summary>
+        /// The second valve chosen; 0 when none is.
+        /// </summary>
         public int NumeroSegundaValvula
         {
             get => numeroSegundaValvula;
@@ -61,10 +65,14 @@ namespace Irrigation.Core.ViewModel.Teste
         public EstadosDoBotao EstadoBtnSegundaValvulaEsquerda => NumeroSegundaValvula != 0 && NumeroSegundaValvula == NumeroSegundaValvulaEsquerda ? EstadosDoBotao.Pressionado : EstadosDoBotao.Normal;
         public EstadosDoBotao EstadoBtnSegundaValvulaDireita => NumeroSegundaValvula != 0 && NumeroSegundaValvula == NumeroSegundaValvulaDireita ? EstadosDoBotao.Pressionado : EstadosDoBotao.Normal;
 
-        /// <summary>A barra do teste aparece com a válvula selecionada.</summary>
+        /// <summary>
+        /// The test's bar shows once a valve is selected.
+        /// </summary>
         public bool BarraDeValvulaSelecionada => NumeroPrimeiraValvulaSelecionada > 0;
 
-        /// <summary>Erro enquanto o teste corre: o botão diz Parar.</summary>
+        /// <summary>
+        /// Erro while the test runs: the button says Parar.
+        /// </summary>
         public EstadosDoBotao EstadoBtnTestar => Testando ? EstadosDoBotao.Erro : EstadosDoBotao.Normal;
 
         public ComandoDeTela BtnSelecionarValvula { get; }

@@ -10,8 +10,8 @@ using Void = Solribex.Void;
 namespace Irrigation.Core.ViewModel.Teste
 {
     /// <summary>
-    /// Teste de volume de uma linha, primeira etapa: escolher a válvula; a escolha abre a segunda
-    /// etapa com (linha, válvula).
+    /// A line's volume test, first step: choosing the valve; the choice opens the second step with
+    /// (line, valve).
     /// </summary>
     public class TesteDeVolumeLinhaViewModel : ModeloDeTelaBase<Void, Void>
     {

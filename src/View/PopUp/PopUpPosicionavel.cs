@@ -4,17 +4,17 @@ using Xamarin.Forms;
 namespace Irrigation.View.PopUp
 {
     /// <summary>
-    /// Pop-up que se abre ao lado do elemento tocado.
+    /// A popup that opens beside the tapped element.
     /// </summary>
     public class PopUpPosicionavel : PopupPage
     {
         /// <summary>
-        /// Elemento ao lado do qual o pop-up se abre.
+        /// The element beside which the popup opens.
         /// </summary>
         public VisualElement ElementoDeReferencia { get; private set; }
 
         /// <summary>
-        /// Posição do pop-up na tela: à direita do elemento de referência, na sua altura.
+        /// The popup's position on screen: to the right of the reference element, at its height.
         /// </summary>
         public Point Posicao { get; private set; }
 
