@@ -18,7 +18,7 @@ namespace Irrigation.Converter
                 return $"{ListaTextoToBeCombined} {convertido}";
             }
             else
-                return value ?? throw new NullReferenceException("Valor nulo");
+                return value ?? ListaTextoToBeCombined;
         }
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {

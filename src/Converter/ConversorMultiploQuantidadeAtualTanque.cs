@@ -19,10 +19,10 @@ namespace Irrigation.Converter
                 originalValues[0] = values[0] ?? 1d;
                 originalValues[1] = values[1] ?? 0d;
                 originalValues[2] = values[2];
-                double? capacidadeTanques = (double)originalValues[0];
-                double? quantidadeTanques = (double)originalValues[1];
-                // The third value has no default, so it must arrive as a double.
-                double? percentualCalda = (double)originalValues[2];
+                double? capacidadeTanques = originalValues[0] as double?;
+                double? quantidadeTanques = originalValues[1] as double?;
+                // The third value has no default; a value that is no double gives no level.
+                double? percentualCalda = originalValues[2] as double?;
 
                 // Quantity over capacity, scaled by the percentage: 500 of 1000 at 80 gives 40.
                 return quantidadeTanques / capacidadeTanques * percentualCalda;

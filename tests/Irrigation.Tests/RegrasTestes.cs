@@ -39,7 +39,15 @@ namespace Irrigation.Tests
         {
             var combinar = new CombineListaTextoWithBindingContent { ListaTextoToBeCombined = "Teste de Volume" };
             Assert.Equal("Teste de Volume 2", Converter(combinar, 2, typeof(string)));
-            Assert.Throws<NullReferenceException>(() => Converter(combinar, null, typeof(string)));
+            Assert.Equal("Teste de Volume", Converter(combinar, null, typeof(string)));
+        }
+
+        [Fact]
+        public void NivelDoTanqueSemPercentualNaoQuebra()
+        {
+            var nivel = new ConversorMultiploQuantidadeAtualTanque();
+            Assert.Equal(40d, nivel.Convert(new object[] { 1000d, 500d, 80d }, typeof(double), null, CultureInfo.CurrentCulture));
+            Assert.Null(nivel.Convert(new object[] { 1000d, 500d, null }, typeof(double), null, CultureInfo.CurrentCulture));
         }
 
         [Fact]

@@ -73,8 +73,8 @@ public partial class DoseTeorica : ContentPageComEntryEdit,
         // entirely.
         if (resultShape is not null && resultAttributes is not null)
         {
-            var streamShape = await resultShape.OpenReadAsync().WithSync();
-            var streamAttributes = await resultAttributes.OpenReadAsync().WithSync();
+            using var streamShape = await resultShape.OpenReadAsync().WithSync();
+            using var streamAttributes = await resultAttributes.OpenReadAsync().WithSync();
 
             // Both streams go to the parser together, so the .shp and .dbf must be the same layer;
             // the DBF read session handed back is not kept.
