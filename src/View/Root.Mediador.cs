@@ -1,5 +1,5 @@
 // Members of another version of Root (mediator, notifications and RootPopUp): they stay out of the
-// build (Irrigation.csproj); what this version shares with them is in Root.6.xaml.cs.
+// build (Irrigation.csproj); what this version shares with them is in Root.TelaDeConfiguracao.cs.
 using Irrigation.Core.Estados;
 using Irrigation.Presenter;
 using System;
