@@ -33,7 +33,7 @@ namespace Irrigation.View.Avaliacao
         {
             // The page holds no run logic of its own and forwards RunAsync to the view model, so
             // input, context and cancellation reach the presentation model unchanged.
-            return ((global::Solribex.Presentation.View.UseCase.PresentationModelBase<Solribex.Void, Solribex.Void>)ModeloApresentacao).RunAsync(input, context, cancellationToken);
+            return ModeloApresentacao.RunAsync(input, context, cancellationToken);
         }
     }
 }

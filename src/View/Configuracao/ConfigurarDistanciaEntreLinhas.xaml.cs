@@ -31,12 +31,12 @@ namespace Irrigation.View.Configuracao
         }
 
         /// <summary>
-        /// Delegates the run to the model, cast to PresentationModelBase to reach its RunAsync.
+        /// Delegates the run to the model.
         /// </summary>
         public Task<Void> RunAsync(Void input,
             PresentationExecutionContext context,
             System.Threading.CancellationToken cancellationToken = default) =>
-            ((PresentationModelBase<Void, Void>)ModeloApresentacao).RunAsync(input, context, cancellationToken);
+            ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
         protected override bool OnBackButtonPressed()
         {

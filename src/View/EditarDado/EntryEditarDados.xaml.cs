@@ -56,9 +56,9 @@ namespace Irrigation.View.EditarDado
         protected override void OnAppearing()
         {
             // The selected template sits at Children[0] of the presenter and the input box is the
-            // first logical child of its Frame; if either template changes shape the cast fails
+            // first logical child of its Frame; if either template changes shape the type test fails
             // silently and focus is skipped. An empty Children list throws instead.
-            if (((Layout<Xamarin.Forms.View>)entryContentPresenter)?.Children[0]?.LogicalChildren[0] is Entry entry) entry.Focus();
+            if (entryContentPresenter?.Children[0]?.LogicalChildren[0] is Entry entry) entry.Focus();
             base.OnAppearing();
         }
     }

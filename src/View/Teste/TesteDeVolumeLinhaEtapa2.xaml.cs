@@ -32,9 +32,8 @@ namespace Irrigation.View.Teste
 
         public Task<Void> RunAsync(Tuple<int, int> input, PresentationExecutionContext context, CancellationToken cancellationToken = default(CancellationToken))
         {
-            // The cast selects the model's RunAsync for this input and output pair; this screen
-            // only forwards the call.
-            return ((Solribex.Presentation.View.UseCase.PresentationModelBase<Tuple<int, int>, Void>)ModeloApresentacao).RunAsync(input, context, cancellationToken);
+            // This screen only forwards the call.
+            return ModeloApresentacao.RunAsync(input, context, cancellationToken);
         }
 
         protected override bool OnBackButtonPressed()
