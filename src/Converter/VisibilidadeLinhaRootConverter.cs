@@ -10,9 +10,9 @@ namespace Irrigation.Converter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if (targetType == typeof(bool) && value is int estadoValue)
+            if (targetType == typeof(bool) && value is int quantidadeDeLinhas)
             {
-                return estadoValue == 3 ? true : false;
+                return quantidadeDeLinhas == 3;
             }
             // Values that are not ints, or targets other than bool, are handed back unchanged.
             return value;

@@ -8,7 +8,7 @@ namespace Solribex.Presentation.View.Components.XamarinForms
     public class ShapeFromResourceUI : ContentView
     {
         public static readonly BindableProperty MoveVehicleProperty = Propriedade(nameof(MoveVehicle), typeof(bool), true);
-        public static readonly BindableProperty ShowVehiclexProperty = Propriedade(nameof(ShowVehiclex), typeof(bool), true);
+        public static readonly BindableProperty ShowVehicleProperty = Propriedade(nameof(ShowVehicle), typeof(bool), true);
         public static readonly BindableProperty PerspectiveProperty = Propriedade(nameof(Perspective), typeof(double), 0d);
         public static readonly BindableProperty PositionProperty = Propriedade(nameof(Position), typeof(object), null);
         public static readonly BindableProperty ShapeProperty = Propriedade(nameof(Shape), typeof(object), null);
@@ -28,7 +28,7 @@ namespace Solribex.Presentation.View.Components.XamarinForms
             BindableProperty.Create(nome, tipo, typeof(ShapeFromResourceUI), padrao, propertyChanged: (b, o, n) => ((ShapeFromResourceUI)b).Atualizar());
 
         public bool MoveVehicle { get => (bool)GetValue(MoveVehicleProperty); set => SetValue(MoveVehicleProperty, value); }
-        public bool ShowVehiclex { get => (bool)GetValue(ShowVehiclexProperty); set => SetValue(ShowVehiclexProperty, value); }
+        public bool ShowVehicle { get => (bool)GetValue(ShowVehicleProperty); set => SetValue(ShowVehicleProperty, value); }
         public double Perspective { get => (double)GetValue(PerspectiveProperty); set => SetValue(PerspectiveProperty, value); }
         public object Position { get => GetValue(PositionProperty); set => SetValue(PositionProperty, value); }
         public object Shape { get => GetValue(ShapeProperty); set => SetValue(ShapeProperty, value); }

@@ -5,18 +5,17 @@ using Solribex;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
-using Up = Irrigation.Core.ViewModel.Configuracao.ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel;
 
 namespace Irrigation.View.Configuracao
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ConfigurarDeslocamentoDaLinhaCentralDeIrrigacao
 		: ContentPageComEntryEdit
-		, PresenterBase<Up, Void, Void>
+		, PresenterBase<ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel, Void, Void>
 	{
-		public Up ModeloApresentacao { get;  }
+		public ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel ModeloApresentacao { get;  }
 
-		public ConfigurarDeslocamentoDaLinhaCentralDeIrrigacao(Up configurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel, NavigationController navigationController)
+		public ConfigurarDeslocamentoDaLinhaCentralDeIrrigacao(ConfigurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel configurarDeslocamentoDaLinhaCentralDeIrrigacaoViewModel, NavigationController navigationController)
 			: base(navigationController)
 		{
 			// The view model is assigned before InitializeComponent so the x:Reference bindings to

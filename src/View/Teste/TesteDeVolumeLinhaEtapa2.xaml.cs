@@ -13,12 +13,12 @@ namespace Irrigation.View.Teste
     public partial class TesteDeVolumeLinhaEtapa2 : ContentPageComEntryEdit, Solribex.Presentation.View.UseCase.PresenterBase<TesteDeVolumeLinhaEtapa2ViewModel,Tuple<int, int>, Void>
     {
         public TesteDeVolumeLinhaEtapa2(
-            TesteDeVolumeLinhaEtapa2ViewModel testeDeVolumeLinhaViewModel,
+            TesteDeVolumeLinhaEtapa2ViewModel testeDeVolumeLinhaEtapa2ViewModel,
             NavigationController navigationController): base(navigationController)
         {
             // The model is set as BindingContext before InitializeComponent so the XAML bindings
             // resolve against it when they are created.
-            BindingContext = ModeloApresentacao = testeDeVolumeLinhaViewModel;
+            BindingContext = ModeloApresentacao = testeDeVolumeLinhaEtapa2ViewModel;
 
             InitializeComponent();
         }

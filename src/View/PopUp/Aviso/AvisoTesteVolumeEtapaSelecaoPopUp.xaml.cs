@@ -12,12 +12,12 @@ namespace Irrigation.View.PopUp.Aviso
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AvisoTesteVolumeEtapaSelecaoPopUp : PopupPage, PresenterBase<AvisoTesteVolumeEtapaSelecaoPopUpViewModel, Tuple<int, int>, bool>
     {
-        public AvisoTesteVolumeEtapaSelecaoPopUp(AvisoTesteVolumeEtapaSelecaoPopUpViewModel avisoTesteVolumePopUpViewModel)
+        public AvisoTesteVolumeEtapaSelecaoPopUp(AvisoTesteVolumeEtapaSelecaoPopUpViewModel avisoTesteVolumeEtapaSelecaoPopUpViewModel)
         {
             // BindingContext and ModeloApresentacao must be set before InitializeComponent,
             // because the XAML bindings resolve ModeloApresentacao through the page reference when
             // the components are built.
-            BindingContext = ModeloApresentacao = avisoTesteVolumePopUpViewModel;
+            BindingContext = ModeloApresentacao = avisoTesteVolumeEtapaSelecaoPopUpViewModel;
             InitializeComponent();
         }
 
