@@ -56,8 +56,8 @@ namespace Irrigation.View.EditarDado
         protected override void OnAppearing()
         {
             // The selected template sits at Children[0] of the presenter and the input box is the
-            // first logical child of its Frame; if either template changes shape the type test fails
-            // silently and focus is skipped. An empty Children list throws instead.
+            // first logical child of its Frame; if either template changes shape the type test
+            // fails silently and focus is skipped. An empty Children list throws instead.
             if (entryContentPresenter?.Children[0]?.LogicalChildren[0] is Entry entry) entry.Focus();
             base.OnAppearing();
         }
